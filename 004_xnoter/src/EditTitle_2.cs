@@ -1,0 +1,181 @@
+namespace xnoter
+{
+    using System;
+    using System.ComponentModel;
+    using System.Configuration;
+    using System.Drawing;
+    using System.Windows.Forms;
+
+    /// <summary>
+    /// Rename dialog for ReadNote_2 that saves nothing itself. OK copies the text into
+    /// read.newTitle, and Cancel leaves it untouched.
+    /// </summary>
+    public class EditTitle_2 : DevExpress.XtraEditors.XtraForm
+    {
+        private IContainer components;
+        private Button btnCancel;
+        private Button btnEdit;
+        private TextBox txtEdit;
+        private Label labelEdit;
+        private string title;
+        private Label labelLimit;
+        private ReadNote_2 read;
+
+        /// <summary>
+        /// InitializeComponent comes first so that assigning Text fires TextChanged and sets the
+        /// counter and OK state.
+        /// </summary>
+        public EditTitle_2(ReadNote_2.TitleData t, ReadNote_2 r)
+        {
+            this.InitializeComponent();
+            this.read = r;
+            this.title = t.ttle;
+            this.txtEdit.Text = t.ttle;
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            base.Close();
+        }
+
+        private void btnEdit_Click(object sender, EventArgs e)
+        {
+            this.read.newTitle = this.txtEdit.Text;
+            base.Close();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (this.components != null))
+            {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void EditTitle_2_Load(object sender, EventArgs e)
+        {
+            this.LoadTheme();
+            this.SetLanguage();
+            this.SetOnTop();
+        }
+
+        private void InitializeComponent()
+        {
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(EditTitle_2));
+            this.labelLimit = new Label();
+            this.btnCancel = new Button();
+            this.btnEdit = new Button();
+            this.txtEdit = new TextBox();
+            this.labelEdit = new Label();
+            base.SuspendLayout();
+            this.labelLimit.Anchor = (AnchorStyles.Top | AnchorStyles.Right) | AnchorStyles.Left;
+            this.labelLimit.AutoSize = true;
+            this.labelLimit.Font = new Font("Segoe UI", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.labelLimit.Location = new Point(12, 0x37);
+            this.labelLimit.Name = "labelLimit";
+            this.labelLimit.Size = new Size(0x46, 15);
+            this.labelLimit.TabIndex = 14;
+            this.labelLimit.Text = "25/25 (max)";
+            this.btnCancel.Anchor = AnchorStyles.Right | AnchorStyles.Bottom;
+            this.btnCancel.Font = new Font("Segoe UI", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.btnCancel.Location = new Point(0xb8, 0x37);
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Size = new Size(0x4b, 0x17);
+            this.btnCancel.TabIndex = 13;
+            this.btnCancel.Text = "Cancel";
+            this.btnCancel.UseVisualStyleBackColor = true;
+            this.btnCancel.Click += new EventHandler(this.btnCancel_Click);
+            this.btnEdit.Anchor = AnchorStyles.Right | AnchorStyles.Bottom;
+            this.btnEdit.Font = new Font("Segoe UI", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.btnEdit.Location = new Point(0xb8, 0x1c);
+            this.btnEdit.Name = "btnEdit";
+            this.btnEdit.Size = new Size(0x4b, 0x17);
+            this.btnEdit.TabIndex = 12;
+            this.btnEdit.Text = "OK";
+            this.btnEdit.UseVisualStyleBackColor = true;
+            this.btnEdit.Click += new EventHandler(this.btnEdit_Click);
+            this.txtEdit.Anchor = (AnchorStyles.Top | AnchorStyles.Right) | AnchorStyles.Left;
+            this.txtEdit.Font = new Font("Segoe UI", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.txtEdit.Location = new Point(12, 0x1d);
+            this.txtEdit.MaxLength = 0x19;
+            this.txtEdit.Name = "txtEdit";
+            this.txtEdit.Size = new Size(0xa6, 0x17);
+            this.txtEdit.TabIndex = 11;
+            this.txtEdit.TextChanged += new EventHandler(this.txtEdit_TextChanged);
+            this.labelEdit.AutoSize = true;
+            this.labelEdit.Font = new Font("Segoe UI", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.labelEdit.Location = new Point(9, 13);
+            this.labelEdit.Name = "labelEdit";
+            this.labelEdit.Size = new Size(0x55, 13);
+            this.labelEdit.TabIndex = 10;
+            this.labelEdit.Text = "Enter new title:";
+            this.AcceptButton = this.btnEdit;
+            base.AutoScaleDimensions = new SizeF(6f, 13f);
+            base.AutoScaleMode = AutoScaleMode.Font;
+            base.ClientSize = new Size(0x10f, 0x5c);
+            base.Controls.Add(this.labelLimit);
+            base.Controls.Add(this.btnCancel);
+            base.Controls.Add(this.btnEdit);
+            base.Controls.Add(this.txtEdit);
+            base.Controls.Add(this.labelEdit);
+            base.FormBorderStyle = FormBorderStyle.FixedSingle;
+            base.Icon = (Icon) resources.GetObject("$this.Icon");
+            base.MaximizeBox = false;
+            base.MinimizeBox = false;
+            base.Name = "EditTitle_2";
+            base.ShowInTaskbar = false;
+            base.StartPosition = FormStartPosition.CenterParent;
+            this.Text = "Edit note title";
+            base.Load += new EventHandler(this.EditTitle_2_Load);
+            base.ResumeLayout(false);
+            base.PerformLayout();
+        }
+
+        private void LoadTheme()
+        {
+            if (ConfigurationManager.AppSettings["app"] == "light")
+            {
+                base.FormBorderEffect = DevExpress.XtraEditors.FormBorderEffect.Shadow;
+            }
+        }
+
+        private void SetLanguage()
+        {
+            this.Text = Lang.EditNoteTitle;
+            this.labelEdit.Text = Lang.labelEdit;
+            this.btnEdit.Text = Lang.btnOK;
+            this.btnCancel.Text = Lang.btnCancel;
+        }
+
+        private void SetOnTop()
+        {
+            // Any value other than "1", including a missing key, sets TopMost to false.
+            base.TopMost = ConfigurationManager.AppSettings["Front"] == "1";
+        }
+
+        private void txtEdit_TextChanged(object sender, EventArgs e)
+        {
+            bool flag = true;
+            int length = this.txtEdit.Text.Length;
+            // Shows characters left. MaxLength 25 keeps the difference at zero or below, and
+            // Remove strips the minus sign: 7 chars gives "-18", shown as "18/25 (max)". At 25
+            // chars the result is empty and is handled next.
+            this.labelLimit.Text = ((length - 25)).ToString().Remove(0, 1) + "/25 (max)";
+            if (this.labelLimit.Text == "/25 (max)")
+            {
+                this.labelLimit.Text = "0/25 (max)";
+            }
+            // flag is always true, so OK is enabled exactly when the text is non-empty.
+            bool flag2 = this.txtEdit.Text != "";
+            if (!flag2)
+            {
+                this.btnEdit.Enabled = false;
+            }
+            else if (flag2 == flag)
+            {
+                this.btnEdit.Enabled = true;
+            }
+        }
+    }
+}

@@ -1,0 +1,765 @@
+namespace xnoter {
+
+    public partial class Main : DevExpress.XtraEditors.XtraForm {
+
+        void DeleteNote() {
+
+            if (allNotesList.Visible == true) {
+                try {
+                    conn = new System.Data.SQLite.SQLiteConnection(db);
+                    conn.Open();
+
+                    cmd = conn.CreateCommand();
+                    cmd.CommandText = "delete from notes where Title = @title";
+                    cmd.Parameters.AddWithValue("@title", encrlib.Encrypter.TripleDESEncrypt(allNotesList.SelectedItem.ToString()));
+                    cmd.ExecuteNonQuery();
+
+                    conn.Close();
+                    conn.Dispose();
+                }
+                catch {
+                }
+            }
+
+            else if (favoritesList.Visible == true) {
+                try {
+                    conn = new System.Data.SQLite.SQLiteConnection(db);
+                    conn.Open();
+
+                    cmd = conn.CreateCommand();
+                    cmd.CommandText = "delete from notes where Title = @title";
+                    cmd.Parameters.AddWithValue("@title", encrlib.Encrypter.TripleDESEncrypt(favoritesList.SelectedItem.ToString()));
+                    cmd.ExecuteNonQuery();
+
+                    conn.Close();
+                    conn.Dispose();
+                }
+                catch {
+                }
+            }
+
+            else if (personalList.Visible == true) {
+                try {
+                    conn = new System.Data.SQLite.SQLiteConnection(db);
+                    conn.Open();
+
+                    cmd = conn.CreateCommand();
+                    cmd.CommandText = "delete from notes where Title = @title";
+                    cmd.Parameters.AddWithValue("@title", encrlib.Encrypter.TripleDESEncrypt(personalList.SelectedItem.ToString()));
+                    cmd.ExecuteNonQuery();
+
+                    conn.Close();
+                    conn.Dispose();
+                }
+                catch {
+                }
+            }
+
+            else if (projectsList.Visible == true) {
+                try {
+                    conn = new System.Data.SQLite.SQLiteConnection(db);
+                    conn.Open();
+
+                    cmd = conn.CreateCommand();
+                    cmd.CommandText = "delete from notes where Title = @title";
+                    cmd.Parameters.AddWithValue("@title", encrlib.Encrypter.TripleDESEncrypt(projectsList.SelectedItem.ToString()));
+                    cmd.ExecuteNonQuery();
+
+                    conn.Close();
+                    conn.Dispose();
+                }
+                catch {
+                }
+            }
+
+            else if (workList.Visible == true) {
+                try {
+                    conn = new System.Data.SQLite.SQLiteConnection(db);
+                    conn.Open();
+
+                    cmd = conn.CreateCommand();
+                    cmd.CommandText = "delete from notes where Title = @title";
+                    cmd.Parameters.AddWithValue("@title", encrlib.Encrypter.TripleDESEncrypt(workList.SelectedItem.ToString()));
+                    cmd.ExecuteNonQuery();
+
+                    conn.Close();
+                    conn.Dispose();
+                }
+                catch {
+                }
+            }
+
+            else if (hiddenList.Visible == true) {
+                try {
+                    conn = new System.Data.SQLite.SQLiteConnection(db);
+                    conn.Open();
+
+                    cmd = conn.CreateCommand();
+                    cmd.CommandText = "delete from notes where Title = @title";
+                    cmd.Parameters.AddWithValue("@title", encrlib.Encrypter.TripleDESEncrypt(hiddenList.SelectedItem.ToString()));
+                    cmd.ExecuteNonQuery();
+
+                    conn.Close();
+                    conn.Dispose();
+                }
+                catch {
+                }
+            }
+        }
+
+        void CheckIfCanExport() {
+
+            if (allNotesList.Visible == true) {
+                try {
+                    conn = new System.Data.SQLite.SQLiteConnection(db);
+                    conn.Open();
+
+                    cmd = conn.CreateCommand();
+                    cmd.CommandText = "select Bin from bin where Title = @title";
+                    cmd.Parameters.AddWithValue("@title", encrlib.Encrypter.TripleDESEncrypt(allNotesList.SelectedItem.ToString()));
+                    cmd.ExecuteNonQuery();
+
+                    reader = cmd.ExecuteReader();
+                    if (reader.HasRows) {
+                        while (reader.Read()) {
+                            string item5 = reader["Bin"].ToString();
+
+                            if (item5 == "1") {
+                                TypePassBeforeExport typePassBeforeExport = new TypePassBeforeExport(this);
+                                typePassBeforeExport.ShowDialog();
+
+                                if (isPasswordOKForExport == true) {
+                                    isPasswordOKForExport = false;
+                                    ExportAllowed = true;
+                                }
+                            }
+
+                            else {
+                                ExportAllowed = true;
+                            }
+                        }
+                    }
+
+                    conn.Close();
+                    conn.Dispose();
+                }
+                catch {
+                }
+            }
+
+            else if (favoritesList.Visible == true) {
+                try {
+                    conn = new System.Data.SQLite.SQLiteConnection(db);
+                    conn.Open();
+
+                    cmd = conn.CreateCommand();
+                    cmd.CommandText = "select Bin from bin where Title = @title";
+                    cmd.Parameters.AddWithValue("@title", encrlib.Encrypter.TripleDESEncrypt(favoritesList.SelectedItem.ToString()));
+                    cmd.ExecuteNonQuery();
+
+                    reader = cmd.ExecuteReader();
+                    if (reader.HasRows) {
+                        while (reader.Read()) {
+                            string item7 = reader["Bin"].ToString();
+
+                            if (item7 == "1") {
+                                TypePassBeforeExport typePassBeforeExport = new TypePassBeforeExport(this);
+                                typePassBeforeExport.ShowDialog();
+
+                                if (isPasswordOKForExport == true) {
+                                    isPasswordOKForExport = false;
+                                    ExportAllowed = true;
+                                }
+                            }
+
+                            else {
+                                ExportAllowed = true;
+                            }
+                        }
+                    }
+
+                    conn.Close();
+                    conn.Dispose();
+                }
+                catch {
+                }
+            }
+
+            else if (personalList.Visible == true) {
+                try {
+                    conn = new System.Data.SQLite.SQLiteConnection(db);
+                    conn.Open();
+
+                    cmd = conn.CreateCommand();
+                    cmd.CommandText = "select Bin from bin where Title = @title";
+                    cmd.Parameters.AddWithValue("@title", encrlib.Encrypter.TripleDESEncrypt(personalList.SelectedItem.ToString()));
+                    cmd.ExecuteNonQuery();
+
+                    reader = cmd.ExecuteReader();
+                    if (reader.HasRows) {
+                        while (reader.Read()) {
+                            string item9 = reader["Bin"].ToString();
+
+                            if (item9 == "1") {
+                                TypePassBeforeExport typePassBeforeExport = new TypePassBeforeExport(this);
+                                typePassBeforeExport.ShowDialog();
+
+                                if (isPasswordOKForExport == true) {
+                                    isPasswordOKForExport = false;
+                                    ExportAllowed = true;
+                                }
+                            }
+
+                            else {
+                                ExportAllowed = true;
+                            }
+                        }
+                    }
+
+                    conn.Close();
+                    conn.Dispose();
+                }
+                catch {
+                }
+            }
+
+            else if (projectsList.Visible == true) {
+                try {
+                    conn = new System.Data.SQLite.SQLiteConnection(db);
+                    conn.Open();
+
+                    cmd = conn.CreateCommand();
+                    cmd.CommandText = "select Bin from bin where Title = @title";
+                    cmd.Parameters.AddWithValue("@title", encrlib.Encrypter.TripleDESEncrypt(projectsList.SelectedItem.ToString()));
+                    cmd.ExecuteNonQuery();
+
+                    reader = cmd.ExecuteReader();
+                    if (reader.HasRows) {
+                        while (reader.Read()) {
+                            string item11 = reader["Bin"].ToString();
+
+                            if (item11 == "1") {
+                                TypePassBeforeExport typePassBeforeExport = new TypePassBeforeExport(this);
+                                typePassBeforeExport.ShowDialog();
+
+                                if (isPasswordOKForExport == true) {
+                                    isPasswordOKForExport = false;
+                                    ExportAllowed = true;
+                                }
+                            }
+
+                            else {
+                                ExportAllowed = true;
+                            }
+                        }
+                    }
+
+                    conn.Close();
+                    conn.Dispose();
+                }
+                catch {
+                }
+            }
+
+            else if (workList.Visible == true) {
+                try {
+                    conn = new System.Data.SQLite.SQLiteConnection(db);
+                    conn.Open();
+
+                    cmd = conn.CreateCommand();
+                    cmd.CommandText = "select Bin from bin where Title = @title";
+                    cmd.Parameters.AddWithValue("@title", encrlib.Encrypter.TripleDESEncrypt(workList.SelectedItem.ToString()));
+                    cmd.ExecuteNonQuery();
+
+                    reader = cmd.ExecuteReader();
+                    if (reader.HasRows) {
+                        while (reader.Read()) {
+                            string item13 = reader["Bin"].ToString();
+
+                            if (item13 == "1") {
+                                TypePassBeforeExport typePassBeforeExport = new TypePassBeforeExport(this);
+                                typePassBeforeExport.ShowDialog();
+
+                                if (isPasswordOKForExport == true) {
+                                    isPasswordOKForExport = false;
+                                    ExportAllowed = true;
+                                }
+                            }
+
+                            else {
+                                ExportAllowed = true;
+                            }
+                        }
+                    }
+
+                    conn.Close();
+                    conn.Dispose();
+                }
+                catch {
+                }
+            }
+
+            else if (hiddenList.Visible == true) {
+                try {
+                    conn = new System.Data.SQLite.SQLiteConnection(db);
+                    conn.Open();
+
+                    cmd = conn.CreateCommand();
+                    cmd.CommandText = "select Bin from bin where Title = @title";
+                    cmd.Parameters.AddWithValue("@title", encrlib.Encrypter.TripleDESEncrypt(hiddenList.SelectedItem.ToString()));
+                    cmd.ExecuteNonQuery();
+
+                    reader = cmd.ExecuteReader();
+                    if (reader.HasRows) {
+                        while (reader.Read()) {
+                            string item15 = reader["Bin"].ToString();
+
+                            if (item15 == "1") {
+                                TypePassBeforeExport typePassBeforeExport = new TypePassBeforeExport(this);
+                                typePassBeforeExport.ShowDialog();
+
+                                if (isPasswordOKForExport == true) {
+                                    isPasswordOKForExport = false;
+                                    ExportAllowed = true;
+                                }
+                            }
+
+                            else {
+                                ExportAllowed = true;
+                            }
+                        }
+                    }
+
+                    conn.Close();
+                    conn.Dispose();
+                }
+                catch {
+                }
+            }
+        }
+
+        void CheckIfCanShare() {
+
+            if (allNotesList.Visible == true) {
+                try {
+                    conn = new System.Data.SQLite.SQLiteConnection(db);
+                    conn.Open();
+
+                    cmd = conn.CreateCommand();
+                    cmd.CommandText = "select Bin from bin where Title = @title";
+                    cmd.Parameters.AddWithValue("@title", encrlib.Encrypter.TripleDESEncrypt(allNotesList.SelectedItem.ToString()));
+                    cmd.ExecuteNonQuery();
+
+                    reader = cmd.ExecuteReader();
+                    if (reader.HasRows) {
+                        while (reader.Read()) {
+                            string item5 = reader["Bin"].ToString();
+
+                            if (item5 == "1") {
+                                TypePassBeforeShare typePassBeforeShare = new TypePassBeforeShare(this);
+                                typePassBeforeShare.ShowDialog();
+
+                                if (isPasswordOKForShare == true) {
+                                    isPasswordOKForShare = false;
+                                    ShareAllowed = true;
+                                }
+                            }
+
+                            else {
+                                ShareAllowed = true;
+                            }
+                        }
+                    }
+
+                    conn.Close();
+                    conn.Dispose();
+                }
+                catch {
+                }
+            }
+
+            else if (favoritesList.Visible == true) {
+                try {
+                    conn = new System.Data.SQLite.SQLiteConnection(db);
+                    conn.Open();
+
+                    cmd = conn.CreateCommand();
+                    cmd.CommandText = "select Bin from bin where Title = @title";
+                    cmd.Parameters.AddWithValue("@title", encrlib.Encrypter.TripleDESEncrypt(favoritesList.SelectedItem.ToString()));
+                    cmd.ExecuteNonQuery();
+
+                    reader = cmd.ExecuteReader();
+                    if (reader.HasRows) {
+                        while (reader.Read()) {
+                            string item7 = reader["Bin"].ToString();
+
+                            if (item7 == "1") {
+                                TypePassBeforeShare typePassBeforeShare = new TypePassBeforeShare(this);
+                                typePassBeforeShare.ShowDialog();
+
+                                if (isPasswordOKForShare == true) {
+                                    isPasswordOKForShare = false;
+                                    ShareAllowed = true;
+                                }
+                            }
+
+                            else {
+                                ShareAllowed = true;
+                            }
+                        }
+                    }
+
+                    conn.Close();
+                    conn.Dispose();
+                }
+                catch {
+                }
+            }
+
+            else if (personalList.Visible == true) {
+                try {
+                    conn = new System.Data.SQLite.SQLiteConnection(db);
+                    conn.Open();
+
+                    cmd = conn.CreateCommand();
+                    cmd.CommandText = "select Bin from bin where Title = @title";
+                    cmd.Parameters.AddWithValue("@title", encrlib.Encrypter.TripleDESEncrypt(personalList.SelectedItem.ToString()));
+                    cmd.ExecuteNonQuery();
+
+                    reader = cmd.ExecuteReader();
+                    if (reader.HasRows) {
+                        while (reader.Read()) {
+                            string item9 = reader["Bin"].ToString();
+
+                            if (item9 == "1") {
+                                TypePassBeforeShare typePassBeforeShare = new TypePassBeforeShare(this);
+                                typePassBeforeShare.ShowDialog();
+
+                                if (isPasswordOKForShare == true) {
+                                    isPasswordOKForShare = false;
+                                    ShareAllowed = true;
+                                }
+                            }
+
+                            else {
+                                ShareAllowed = true;
+                            }
+                        }
+                    }
+
+                    conn.Close();
+                    conn.Dispose();
+                }
+                catch {
+                }
+            }
+
+            else if (projectsList.Visible == true) {
+                try {
+                    conn = new System.Data.SQLite.SQLiteConnection(db);
+                    conn.Open();
+
+                    cmd = conn.CreateCommand();
+                    cmd.CommandText = "select Bin from bin where Title = @title";
+                    cmd.Parameters.AddWithValue("@title", encrlib.Encrypter.TripleDESEncrypt(projectsList.SelectedItem.ToString()));
+                    cmd.ExecuteNonQuery();
+
+                    reader = cmd.ExecuteReader();
+                    if (reader.HasRows) {
+                        while (reader.Read()) {
+                            string item11 = reader["Bin"].ToString();
+
+                            if (item11 == "1") {
+                                TypePassBeforeShare typePassBeforeShare = new TypePassBeforeShare(this);
+                                typePassBeforeShare.ShowDialog();
+
+                                if (isPasswordOKForShare == true) {
+                                    isPasswordOKForShare = false;
+                                    ShareAllowed = true;
+                                }
+                            }
+
+                            else {
+                                ShareAllowed = true;
+                            }
+                        }
+                    }
+
+                    conn.Close();
+                    conn.Dispose();
+                }
+                catch {
+                }
+            }
+
+            else if (workList.Visible == true) {
+                try {
+                    conn = new System.Data.SQLite.SQLiteConnection(db);
+                    conn.Open();
+
+                    cmd = conn.CreateCommand();
+                    cmd.CommandText = "select Bin from bin where Title = @title";
+                    cmd.Parameters.AddWithValue("@title", encrlib.Encrypter.TripleDESEncrypt(workList.SelectedItem.ToString()));
+                    cmd.ExecuteNonQuery();
+
+                    reader = cmd.ExecuteReader();
+                    if (reader.HasRows) {
+                        while (reader.Read()) {
+                            string item13 = reader["Bin"].ToString();
+
+                            if (item13 == "1") {
+                                TypePassBeforeShare typePassBeforeShare = new TypePassBeforeShare(this);
+                                typePassBeforeShare.ShowDialog();
+
+                                if (isPasswordOKForShare == true) {
+                                    isPasswordOKForShare = false;
+                                    ShareAllowed = true;
+                                }
+                            }
+
+                            else {
+                                ShareAllowed = true;
+                            }
+                        }
+                    }
+
+                    conn.Close();
+                    conn.Dispose();
+                }
+                catch {
+                }
+            }
+        }
+
+        void CheckIfCanEditTitle() {
+
+            if (allNotesList.Visible == true) {
+                try {
+                    conn = new System.Data.SQLite.SQLiteConnection(db);
+                    conn.Open();
+
+                    cmd = conn.CreateCommand();
+                    cmd.CommandText = "select Bin from bin where Title = @title";
+                    cmd.Parameters.AddWithValue("@title", encrlib.Encrypter.TripleDESEncrypt(allNotesList.SelectedItem.ToString()));
+                    cmd.ExecuteNonQuery();
+
+                    reader = cmd.ExecuteReader();
+                    if (reader.HasRows) {
+                        while (reader.Read()) {
+                            string item5 = reader["Bin"].ToString();
+
+                            if (item5 == "1") {
+                                TypePassBeforeEditTitle typePassBeforeEditTitle = new TypePassBeforeEditTitle(this);
+                                typePassBeforeEditTitle.ShowDialog();
+
+                                if (isPasswordOKForEditTitle == true) {
+                                    isPasswordOKForEditTitle = false;
+                                    EditTitleAllowed = true;
+                                }
+                            }
+
+                            else {
+                                EditTitleAllowed = true;
+                            }
+                        }
+                    }
+
+                    conn.Close();
+                    conn.Dispose();
+                }
+                catch {
+                }
+            }
+
+            else if (favoritesList.Visible == true) {
+                try {
+                    conn = new System.Data.SQLite.SQLiteConnection(db);
+                    conn.Open();
+
+                    cmd = conn.CreateCommand();
+                    cmd.CommandText = "select Bin from bin where Title = @title";
+                    cmd.Parameters.AddWithValue("@title", encrlib.Encrypter.TripleDESEncrypt(favoritesList.SelectedItem.ToString()));
+                    cmd.ExecuteNonQuery();
+
+                    reader = cmd.ExecuteReader();
+                    if (reader.HasRows) {
+                        while (reader.Read()) {
+                            string item7 = reader["Bin"].ToString();
+
+                            if (item7 == "1") {
+                                TypePassBeforeEditTitle typePassBeforeEditTitle = new TypePassBeforeEditTitle(this);
+                                typePassBeforeEditTitle.ShowDialog();
+
+                                if (isPasswordOKForEditTitle == true) {
+                                    isPasswordOKForEditTitle = false;
+                                    EditTitleAllowed = true;
+                                }
+                            }
+
+                            else {
+                                EditTitleAllowed = true;
+                            }
+                        }
+                    }
+
+                    conn.Close();
+                    conn.Dispose();
+                }
+                catch {
+                }
+            }
+
+            else if (personalList.Visible == true) {
+                try {
+                    conn = new System.Data.SQLite.SQLiteConnection(db);
+                    conn.Open();
+
+                    cmd = conn.CreateCommand();
+                    cmd.CommandText = "select Bin from bin where Title = @title";
+                    cmd.Parameters.AddWithValue("@title", encrlib.Encrypter.TripleDESEncrypt(personalList.SelectedItem.ToString()));
+                    cmd.ExecuteNonQuery();
+
+                    reader = cmd.ExecuteReader();
+                    if (reader.HasRows) {
+                        while (reader.Read()) {
+                            string item9 = reader["Bin"].ToString();
+
+                            if (item9 == "1") {
+                                TypePassBeforeEditTitle typePassBeforeEditTitle = new TypePassBeforeEditTitle(this);
+                                typePassBeforeEditTitle.ShowDialog();
+
+                                if (isPasswordOKForEditTitle == true) {
+                                    isPasswordOKForEditTitle = false;
+                                    EditTitleAllowed = true;
+                                }
+                            }
+
+                            else {
+                                EditTitleAllowed = true;
+                            }
+                        }
+                    }
+
+                    conn.Close();
+                    conn.Dispose();
+                }
+                catch {
+                }
+            }
+
+            else if (projectsList.Visible == true) {
+                try {
+                    conn = new System.Data.SQLite.SQLiteConnection(db);
+                    conn.Open();
+
+                    cmd = conn.CreateCommand();
+                    cmd.CommandText = "select Bin from bin where Title = @title";
+                    cmd.Parameters.AddWithValue("@title", encrlib.Encrypter.TripleDESEncrypt(projectsList.SelectedItem.ToString()));
+                    cmd.ExecuteNonQuery();
+
+                    reader = cmd.ExecuteReader();
+                    if (reader.HasRows) {
+                        while (reader.Read()) {
+                            string item11 = reader["Bin"].ToString();
+
+                            if (item11 == "1") {
+                                TypePassBeforeEditTitle typePassBeforeEditTitle = new TypePassBeforeEditTitle(this);
+                                typePassBeforeEditTitle.ShowDialog();
+
+                                if (isPasswordOKForEditTitle == true) {
+                                    isPasswordOKForEditTitle = false;
+                                    EditTitleAllowed = true;
+                                }
+                            }
+
+                            else {
+                                EditTitleAllowed = true;
+                            }
+                        }
+                    }
+
+                    conn.Close();
+                    conn.Dispose();
+                }
+                catch {
+                }
+            }
+
+            else if (workList.Visible == true) {
+                try {
+                    conn = new System.Data.SQLite.SQLiteConnection(db);
+                    conn.Open();
+
+                    cmd = conn.CreateCommand();
+                    cmd.CommandText = "select Bin from bin where Title = @title";
+                    cmd.Parameters.AddWithValue("@title", encrlib.Encrypter.TripleDESEncrypt(workList.SelectedItem.ToString()));
+                    cmd.ExecuteNonQuery();
+
+                    reader = cmd.ExecuteReader();
+                    if (reader.HasRows) {
+                        while (reader.Read()) {
+                            string item13 = reader["Bin"].ToString();
+
+                            if (item13 == "1") {
+                                TypePassBeforeEditTitle typePassBeforeEditTitle = new TypePassBeforeEditTitle(this);
+                                typePassBeforeEditTitle.ShowDialog();
+
+                                if (isPasswordOKForEditTitle == true) {
+                                    isPasswordOKForEditTitle = false;
+                                    EditTitleAllowed = true;
+                                }
+                            }
+
+                            else {
+                                EditTitleAllowed = true;
+                            }
+                        }
+                    }
+
+                    conn.Close();
+                    conn.Dispose();
+                }
+                catch {
+                }
+            }
+
+            else if (hiddenList.Visible == true) {
+                try {
+                    conn = new System.Data.SQLite.SQLiteConnection(db);
+                    conn.Open();
+
+                    cmd = conn.CreateCommand();
+                    cmd.CommandText = "select Bin from bin where Title = @title";
+                    cmd.Parameters.AddWithValue("@title", encrlib.Encrypter.TripleDESEncrypt(hiddenList.SelectedItem.ToString()));
+                    cmd.ExecuteNonQuery();
+
+                    reader = cmd.ExecuteReader();
+                    if (reader.HasRows) {
+                        while (reader.Read()) {
+                            string item15 = reader["Bin"].ToString();
+
+                            if (item15 == "1") {
+                                TypePassBeforeEditTitle typePassBeforeEditTitle = new TypePassBeforeEditTitle(this);
+                                typePassBeforeEditTitle.ShowDialog();
+
+                                if (isPasswordOKForEditTitle == true) {
+                                    isPasswordOKForEditTitle = false;
+                                    EditTitleAllowed = true;
+                                }
+                            }
+
+                            else {
+                                EditTitleAllowed = true;
+                            }
+                        }
+                    }
+
+                    conn.Close();
+                    conn.Dispose();
+                }
+                catch {
+                }
+            }
+        }
+    }
+}
