@@ -1,11 +1,11 @@
 using System.Windows.Forms;
 using System.Data.SQLite;
 
-using wflib;
-using mwinlib;
+using wflib120;
+using mwinlib32;
 using encrlib;
-using appfonts;
-using appconfiguration;
+using AppFonts;
+using App.Configuration;
 using DevExpress.XtraEditors;
 
 namespace xnoter

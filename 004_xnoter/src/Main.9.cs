@@ -5,7 +5,7 @@ using System;
 using System.Configuration;
 using System.Data.SQLite;
 using System.Windows.Forms;
-using wflib;
+using wflib120;
 
 namespace xnoter
 {

@@ -6,7 +6,6 @@ using System.Configuration;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using LangRes;
 
 namespace xnoter
 {

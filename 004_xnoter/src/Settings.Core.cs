@@ -8,16 +8,12 @@ using System.Drawing;
 using System.Data.SQLite;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
-using AppInformation = App.Info.AppInformation;
-using AppFilePath = App.Path.AppFilePath;
 using TreeView = System.Windows.Forms.TreeView;
 using TreeNode = System.Windows.Forms.TreeNode;
 using SkinManager = DevExpress.Skins.SkinManager;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.Skins.XtraForm;
 using DevExpress.LookAndFeel;
-using xnoter.App.Misc;
-using App.ControlsHelper;
 namespace xnoter
 {
     public partial class Settings : DevExpress.XtraEditors.XtraForm
