@@ -1,4 +1,5 @@
 using System.Configuration;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace xnoter
@@ -9,6 +10,22 @@ namespace xnoter
     /// </summary>
     internal class SaveParams
     {
+        /// <summary>
+        /// Mono's RefreshSection keeps the configuration it cached, so the saved value would only
+        /// show after a restart; dropping the cache makes the next read load the file. On the .NET
+        /// Framework there is no such property and this does nothing.
+        /// </summary>
+        static void DropCachedConfiguration()
+        {
+            PropertyInfo property = typeof(ConfigurationManager).GetProperty("ConfigurationSystem", BindingFlags.NonPublic | BindingFlags.Static);
+            object system = property == null ? null : property.GetValue(null);
+            FieldInfo cached = system == null ? null : system.GetType().GetField("cfg", BindingFlags.NonPublic | BindingFlags.Instance);
+            if (cached != null)
+            {
+                cached.SetValue(system, null);
+            }
+        }
+
         /// <summary>
         ///     save key key value
         /// </summary>
@@ -32,6 +49,7 @@ namespace xnoter
                         config.AppSettings.Settings.Add(key, value);
                         config.Save();
                         ConfigurationManager.RefreshSection("appSettings");
+                        DropCachedConfiguration();
                         break;
                     case false:
                         // Removing before adding replaces the value; Add on an existing key would
@@ -40,6 +58,7 @@ namespace xnoter
                         config.AppSettings.Settings.Add(key, value);
                         config.Save();
                         ConfigurationManager.RefreshSection("appSettings");
+                        DropCachedConfiguration();
                         break;
                 }
             }
@@ -67,6 +86,7 @@ namespace xnoter
                     config.AppSettings.Settings.Remove(key);
                     config.Save();
                     ConfigurationManager.RefreshSection("appSettings");
+                    DropCachedConfiguration();
                 }
             }
             catch
