@@ -119,6 +119,9 @@ namespace xnoter
                 exitApp.Visible = false;
             }
 
+            // A saved always-on-top state ("Front" = "1") is applied at start too, with its menu check.
+            if (ConfigurationManager.AppSettings["Front"] == "1" && !alwaysVisibleToolStripMenuItem.Checked) alwaysVisibleToolStripMenuItem_Click(this, EventArgs.Empty);
+
             // Custom list font applies only when "listFont" is "1". "TBold" then picks bold or
             // regular. "Size" is parsed with the current culture, so a value such as "10.5"
             // depends on the decimal separator.
@@ -252,8 +255,8 @@ namespace xnoter
         }
 
         /// <summary>
-        /// Reapplies settings while the form is running. Unlike LoadSettings, it also applies
-        /// always-on-top and does not restore the window location or the selected section.
+        /// Reapplies settings while the form is running. Unlike LoadSettings, it does not restore
+        /// the window location or the selected section.
         /// </summary>
         private void UpdateSettings()
         {
@@ -560,7 +563,7 @@ namespace xnoter
                 {
                     labelHint.Text = favoritesList.Items.Count + " " + Lang.noteString + " (" + Lang.ComboFavorites + ")";
                 }
-                else if (allNotesList.Items.Count > 1)
+                else if (favoritesList.Items.Count > 1)
                 {
                     labelHint.Text = favoritesList.Items.Count + " " + Lang.notesString + " (" + Lang.ComboFavorites + ")";
                 }

@@ -327,6 +327,9 @@ namespace xnoter
             // txtFind_Enter and txtFind_Leave recognise this exact text as the placeholder.
             txtFind.ForeColor = System.Drawing.Color.Gray;
             this.txtFind.Text = Lang.searchNotes;
+            // Stickies-only mode lasts across restarts. It is entered once Load is over, since
+            // hiding the window during Load would be undone when it is shown.
+            if (ConfigurationManager.AppSettings["StickiesMode"] == "true") BeginInvoke(new EventHandler(enableStickyonlyModeToolStripMenuItem_Click), this, EventArgs.Empty);
         }
 
         /// <summary>
@@ -726,9 +729,8 @@ namespace xnoter
 
         /// <summary>
         /// Filters the visible list against listFind, the titles captured when the search box got
-        /// focus. The search text is used as typed, not case-folded. A note matches when its fully
-        /// lower-case or fully upper-case title contains the text. For example, "ab" finds "Abc"
-        /// through "abc", but "Ab" does not, because neither "abc" nor "ABC" contains "Ab".
+        /// focus. The search text is lower-cased, so a note matches when its lower-case title contains
+        /// it. For example, "ab" and "Ab" both find "Abc" through "abc".
         /// </summary>
         private void txtFind_TextChanged(object sender, EventArgs e)
         {
@@ -741,12 +743,10 @@ namespace xnoter
                     if (txtFind.Text != "" && txtFind.Text != Lang.searchNotes)
                     {
                         allNotesList.Items.Clear();
-                        // For a non-empty query, the list is rebuilt from listFind. If the box was
-                        // entered while another section was visible, listFind still holds the
-                        // all-notes titles.
+                        // For a non-empty query, the list is rebuilt from listFind.
                         foreach (String items in listFind)
                         {
-                            String textChanged = txtFind.Text;
+                            String textChanged = txtFind.Text.ToLower();
                             if (items.ToLower().StartsWith(textChanged) || items.ToUpper().StartsWith(textChanged) || items.ToLower().Contains(textChanged) || items.ToUpper().Contains(textChanged))
                             {
                                 allNotesList.Items.Add(items);
@@ -780,7 +780,7 @@ namespace xnoter
                         favoritesList.Items.Clear();
                         foreach (String items in listFind)
                         {
-                            String textChanged = txtFind.Text;
+                            String textChanged = txtFind.Text.ToLower();
                             if (items.ToLower().StartsWith(textChanged) || items.ToUpper().StartsWith(textChanged) || items.ToLower().Contains(textChanged) || items.ToUpper().Contains(textChanged))
                             {
                                 favoritesList.Items.Add(items);
@@ -809,7 +809,7 @@ namespace xnoter
                         personalList.Items.Clear();
                         foreach (String items in listFind)
                         {
-                            String textChanged = txtFind.Text;
+                            String textChanged = txtFind.Text.ToLower();
                             if (items.ToLower().StartsWith(textChanged) || items.ToUpper().StartsWith(textChanged) || items.ToLower().Contains(textChanged) || items.ToUpper().Contains(textChanged))
                             {
                                 personalList.Items.Add(items);
@@ -838,7 +838,7 @@ namespace xnoter
                         projectsList.Items.Clear();
                         foreach (String items in listFind)
                         {
-                            String textChanged = txtFind.Text;
+                            String textChanged = txtFind.Text.ToLower();
                             if (items.ToLower().StartsWith(textChanged) || items.ToUpper().StartsWith(textChanged) || items.ToLower().Contains(textChanged) || items.ToUpper().Contains(textChanged))
                             {
                                 projectsList.Items.Add(items);
@@ -867,7 +867,7 @@ namespace xnoter
                         workList.Items.Clear();
                         foreach (String items in listFind)
                         {
-                            String textChanged = txtFind.Text;
+                            String textChanged = txtFind.Text.ToLower();
                             if (items.ToLower().StartsWith(textChanged) || items.ToUpper().StartsWith(textChanged) || items.ToLower().Contains(textChanged) || items.ToUpper().Contains(textChanged))
                             {
                                 workList.Items.Add(items);
@@ -896,7 +896,7 @@ namespace xnoter
                         hiddenList.Items.Clear();
                         foreach (String items in listFind)
                         {
-                            String textChanged = txtFind.Text;
+                            String textChanged = txtFind.Text.ToLower();
                             if (items.ToLower().StartsWith(textChanged) || items.ToUpper().StartsWith(textChanged) || items.ToLower().Contains(textChanged) || items.ToUpper().Contains(textChanged))
                             {
                                 hiddenList.Items.Add(items);
@@ -919,13 +919,15 @@ namespace xnoter
         }
 
         /// <summary>
-        /// listFind is always filled from allNotesList, whichever section is visible. It is
+        /// listFind is filled from the visible list, so a search stays within the shown section. It is
         /// appended to, not replaced, and relies on txtFind_Leave clearing it. Without that,
         /// entering twice would list every title twice.
         /// </summary>
         private void txtFind_Enter(object sender, EventArgs e)
         {
-            foreach (String items in allNotesList.Items)
+            ListBox shown = favoritesList.Visible ? favoritesList : personalList.Visible ? personalList : projectsList.Visible ? projectsList
+                          : workList.Visible ? workList : hiddenList.Visible ? hiddenList : allNotesList;
+            foreach (String items in shown.Items)
             {
                 listFind.Add(items);
             }

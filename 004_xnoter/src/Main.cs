@@ -135,6 +135,9 @@ namespace xnoter
 
         public Main()
         {
+            // The tables must exist before the first query (CheckReminderExists below).
+            try { Database.EnsureSchema(); } catch { }
+
             // Controls must exist before their colours are set below.
             InitializeComponent();
 
@@ -144,6 +147,7 @@ namespace xnoter
 
             // initialize some variables
             newTitle = "";
+            sectionName = "";
             hiddenSectionName = "";
             isPassCorrect = false;
             isPasswordOKForDelete = false;
@@ -616,6 +620,9 @@ namespace xnoter
             // written unless an import dialog has asked for it.
             if (setImportedFileToBin == true)
             {
+                // Used once: a later ImportFile whose file dialog is cancelled must not write a row.
+                setImportedFileToBin = false;
+
                 if (importWithPass == false)
                 {
                     // importWithPass is cleared on both branches, so the next import starts

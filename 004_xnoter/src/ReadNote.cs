@@ -944,9 +944,8 @@ namespace xnoter
             }
             catch { }
 
-            // This creates a new, separate Main and refreshes it, not the main window held in
-            // mainForm.
-            var m = new Main();
+            // This refreshes the main window held in mainForm.
+            var m = mainForm;
             m.ReadData();
             m.SetLabel1Text();
             labelSectionName.Text = Lang.ComboFavorites;
@@ -971,7 +970,7 @@ namespace xnoter
             }
             catch { }
 
-            var m = new Main();
+            var m = mainForm;
             m.ReadData();
             m.SetLabel1Text();
             labelSectionName.Text = Lang.ComboPersonal;
@@ -996,7 +995,7 @@ namespace xnoter
             }
             catch { }
 
-            var m = new Main();
+            var m = mainForm;
             m.ReadData();
             m.SetLabel1Text();
             labelSectionName.Text = Lang.ComboProjects;
@@ -1021,7 +1020,7 @@ namespace xnoter
             }
             catch { }
 
-            var m = new Main();
+            var m = mainForm;
             m.ReadData();
             m.SetLabel1Text();
             labelSectionName.Text = Lang.ComboWork;

@@ -1101,7 +1101,7 @@ namespace xnoter
 
 
             // Readeharse the main table and refresh the notes list box
-            Main f2 = new Main();
+            Main f2 = mainForm;
             f2.ReadData();
             f2.SetLabel1Text();
 
@@ -1138,7 +1138,7 @@ namespace xnoter
 
 
             // Readeharse the main table and refresh the notes list box
-            Main f2 = new Main();
+            Main f2 = mainForm;
             f2.ReadData();
             f2.SetLabel1Text();
 
@@ -1175,7 +1175,7 @@ namespace xnoter
 
 
             // Readeharse the main table and refresh the notes list box
-            Main f2 = new Main();
+            Main f2 = mainForm;
             f2.ReadData();
             f2.SetLabel1Text();
 
@@ -1212,7 +1212,7 @@ namespace xnoter
 
 
             // Readeharse the main table and refresh the notes list box
-            Main f2 = new Main();
+            Main f2 = mainForm;
             f2.ReadData();
             f2.SetLabel1Text();
 

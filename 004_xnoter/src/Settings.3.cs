@@ -208,7 +208,7 @@ namespace xnoter
             switch (this.comboThemes.SelectedIndex)
             {
                 case 0:
-                    if (theme != "light")
+                    if (ConfigurationManager.AppSettings["app"] != "light")
                     {
                         // The restart flag is written before the theme setting and the restart, so
                         // the next launch can tell it was restarted from here.
@@ -216,15 +216,17 @@ namespace xnoter
                         sp.SaveSettings("app", "light");
 
                         Application.Restart();
+                        Environment.Exit(0);
                     }
                     break;
                 case 1:
-                    if (theme != "classic")
+                    if (ConfigurationManager.AppSettings["app"] != "classic")
                     {
                         App.Configuration.AppConfiguration.Write(Application.StartupPath + "\\reset.ini", "RESTART", "1", "Config");
                         sp.SaveSettings("app", "classic");
 
                         Application.Restart();
+                        Environment.Exit(0);
                     }
                     break;
             }

@@ -45,6 +45,7 @@ namespace xnoter
             txtFont.Text = "Trebuchet MS";
             txtSize.Text = "12";
             txtStyle.Text = "Regular";
+            chkBoldOnTitle.Checked = false;
 
             //set for preview label
             txtPreview.Font = new Font("Trebuchet MS", 12, FontStyle.Regular);
@@ -892,7 +893,7 @@ namespace xnoter
             sp.SaveSettings("FKey", "F");
             // The stored value for BSKey and the text shown in comboBlankSticky are set separately
             // here.
-            sp.SaveSettings("BSKey", "Q");
+            sp.SaveSettings("BSKey", "B");
             sp.SaveSettings("MKey", "S");
             sp.SaveSettings("RKey", "R");
             sp.SaveSettings("CKey", "C");
@@ -961,6 +962,7 @@ namespace xnoter
                 // Application.Restart closes this process and starts a new one, so nothing after
                 // this line in the handler would run.
                 Application.Restart();
+                Environment.Exit(0);
             }
         }
         //--security
@@ -1160,6 +1162,7 @@ namespace xnoter
         {
             switch (ConfigurationManager.AppSettings["Recovery"])
             {
+                case "0":
                 case "1":
                     RecoveryQuestions r1 = new RecoveryQuestions();
                     r1.ShowDialog();
