@@ -31,7 +31,7 @@ namespace xnoter.Tests
             if (main == null)
             {
                 // The first start: FirstRun makes Main show the welcome wizard, answered with "skip".
-                SetSetting("FirstRun", "1");
+                ProgramFixture.SetSetting("FirstRun", "1");
                 WhenOpen(f => f.Name == "FirstRunForm", f =>
                 {
                     wizardShown = true;
@@ -89,20 +89,6 @@ namespace xnoter.Tests
         {
             var setting = ConfigurationManager.OpenExeConfiguration(Application.ExecutablePath).AppSettings.Settings[key];
             return setting == null ? null : setting.Value;
-        }
-
-        // Written where the program saves and where it reads, in case the test host keeps them apart.
-        static void SetSetting(string key, string value)
-        {
-            Configuration saved = ConfigurationManager.OpenExeConfiguration(Application.ExecutablePath);
-            Configuration read = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
-            foreach (Configuration config in read.FilePath == saved.FilePath ? new[] { saved } : new[] { saved, read })
-            {
-                config.AppSettings.Settings.Remove(key);
-                config.AppSettings.Settings.Add(key, value);
-                config.Save();
-            }
-            ConfigurationManager.RefreshSection("appSettings");
         }
 
         static ToolStripMenuItem Item(string name)
@@ -286,21 +272,21 @@ namespace xnoter.Tests
                 Assert.False(main.TopMost);
                 Assert.Equal("0", Setting("Front"));
                 // A saved "Front" is applied when the settings load at start.
-                SetSetting("Front", "1");
+                ProgramFixture.SetSetting("Front", "1");
                 main.LoadSettings();
                 Assert.True(main.TopMost && Item("alwaysVisibleToolStripMenuItem").Checked);
                 Item("alwaysVisibleToolStripMenuItem").PerformClick();
             }
             finally
             {
-                SetSetting("Front", "0");
+                ProgramFixture.SetSetting("Front", "0");
             }
         }
 
         [Fact]
         public void MinimizeToTrayAndShowAgain()
         {
-            SetSetting("Minimize", "1");
+            ProgramFixture.SetSetting("Minimize", "1");
             try
             {
                 main.Close();
@@ -313,7 +299,7 @@ namespace xnoter.Tests
             }
             finally
             {
-                SetSetting("Minimize", "0");
+                ProgramFixture.SetSetting("Minimize", "0");
                 main.Visible = true;
             }
         }
@@ -321,7 +307,7 @@ namespace xnoter.Tests
         [Fact]
         public void ExitAsksFirstAndNoKeepsTheWindow()
         {
-            SetSetting("xt", "1");
+            ProgramFixture.SetSetting("xt", "1");
             bool asked = false;
             WhenOpen(f => f.Name == "ConfirmExit", f =>
             {
@@ -343,7 +329,7 @@ namespace xnoter.Tests
             foreach (string file in Directory.GetFiles(Path.GetDirectoryName(typeof(Main).Assembly.Location)).Where(f => f.EndsWith(".dll") || f.EndsWith(".exe") || f.EndsWith(".so") || f.EndsWith(".dll.config")))
                 File.Copy(file, Path.Combine(dir, Path.GetFileName(file)));
             string config = Path.Combine(dir, "xnoter.exe.config");
-            File.Copy(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile, config);
+            File.Copy(typeof(Main).Assembly.Location + ".config", config);
             var map = new ExeConfigurationFileMap { ExeConfigFilename = config };
             Configuration child = ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None);
             string user = "exit-" + Path.GetRandomFileName();

@@ -100,6 +100,8 @@ namespace xnoter.Tests
                 Assert.Contains("Buy milk", mail);
             }
             Directory.Delete(folder, true);
+            if (attachment != "")
+                File.Delete(attachment);
         }
 
         [Fact]

@@ -115,8 +115,8 @@ namespace xnoter
             this.sectionsToolStripMenuItem,
             this.optionsToolStripMenuItem,
             this.helpToolStripMenuItem});
-            this.mainMenu.Name = "mainMenu";
             this.mainMenu.Location = new System.Drawing.Point(0, 0);
+            this.mainMenu.Name = "mainMenu";
             this.mainMenu.Size = new System.Drawing.Size(354, 24);
             this.mainMenu.TabIndex = 0;
             // 
@@ -255,10 +255,10 @@ namespace xnoter
             // 
             // exitApp
             // 
-            this.exitApp.Visible = false;
             this.exitApp.Name = "exitApp";
             this.exitApp.Size = new System.Drawing.Size(180, 22);
             this.exitApp.Text = "Exit";
+            this.exitApp.Visible = false;
             this.exitApp.Click += new System.EventHandler(this.exitToolStripMenuItem1_Click);
             // 
             // sectionsToolStripMenuItem
@@ -709,10 +709,10 @@ namespace xnoter
             // 
             // exportToolStripMenuItem1
             // 
-            this.exportToolStripMenuItem1.Visible = false;
             this.exportToolStripMenuItem1.Name = "exportToolStripMenuItem1";
             this.exportToolStripMenuItem1.Size = new System.Drawing.Size(180, 22);
             this.exportToolStripMenuItem1.Text = "Export";
+            this.exportToolStripMenuItem1.Visible = false;
             // 
             // exitFromStickiesOnlyMode
             // 

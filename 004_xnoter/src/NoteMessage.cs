@@ -7,7 +7,7 @@ using DevExpress.XtraEditors;
 namespace xnoter
 {
     /// <summary>
-    /// Shared layout of the plain note messages (TrashEmpty, TrashEmpty_2, MoreThan25CharsMessage):
+    /// Shared layout of the plain messages (TrashEmpty, MoreThan25CharsMessage, BoldMessage, ...):
     /// an icon, a read-only message and an OK button. Each message sets its own texts in
     /// SetLanguage. Nothing is written back to the caller.
     /// </summary>
