@@ -1154,7 +1154,7 @@ namespace xnoter
         }
 
         /// <summary>
-        /// The "Recovery" app setting decides the flow. With "1", the questions dialog opens
+        /// The "Recovery" app setting decides the flow. With "0" or "1", the questions dialog opens
         /// directly. With "2", AuthorizeChangeRecoveryQuestions must first set
         /// canChangeRecQuestions. Any other value or a missing key does nothing.
         /// </summary>
