@@ -37,6 +37,7 @@ namespace xnoter
         protected override void OnPasswordAccepted()
         {
             new SaveParams().SaveSettings("Psw", "1");
+            base.OnPasswordAccepted();
         }
     }
 }

@@ -69,10 +69,11 @@ namespace xnoter
             return Encrypter.AESDecrypt(Microsoft.Win32.Registry.GetValue(registry_path, "ActiveScreen", null).ToString()) == password;
         }
 
-        // Runs after a correct password, before the dialog closes.
+        // Runs after a correct password: sets the caller's flag and closes the dialog.
         protected virtual void OnPasswordAccepted()
         {
             setFlag(true);
+            this.Close();
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
@@ -88,7 +89,6 @@ namespace xnoter
                 if (IsPasswordCorrect(txtPass.Text))
                 {
                     OnPasswordAccepted();
-                    this.Close();
                 }
                 else
                 {
