@@ -4,6 +4,7 @@ using Xunit;
 
 namespace xnoter.Tests
 {
+    [Collection("Program")]
     public class FilerTests
     {
         [Fact]

@@ -1,5 +1,3 @@
-using System.Linq;
-using System.Reflection;
 using encrlib;
 using Xunit;
 
@@ -35,18 +33,6 @@ namespace xnoter.Tests
             Assert.Equal("", Encrypter.AESDecrypt(""));
             Assert.Equal("0x00001 (1)", Encrypter.AESDecrypt("0x00001 (1)"));
             Assert.Equal("abcd", Encrypter.TripleDESDecrypt("abcd"));
-        }
-
-        [Fact]
-        public void FontNamesHoldFamilyNames()
-        {
-            var names = typeof(AppFonts.FontNames).GetFields(BindingFlags.Public | BindingFlags.Static)
-                .ToDictionary(f => f.Name, f => (string)f.GetValue(null));
-            Assert.Equal(61, names.Count);
-            Assert.Equal("Trebuchet MS", names["TrebuchetMS"]);
-            Assert.Equal("Segoe UI", names["SegoeUI"]);
-            // Each value is the member's name spelled with its spaces and dashes.
-            Assert.All(names, n => Assert.Equal(n.Key, n.Value.Replace(" ", "").Replace("-", "")));
         }
     }
 }

@@ -9,12 +9,13 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using encrlib;
 using Microsoft.Win32;
+using xnoter.Classes;
 using Xunit;
 
 namespace xnoter.Tests
 {
     /// <summary>
-    /// The jobs of the start and the main window (issue 6), driven through Main's own menus and
+    /// The jobs of the start and the main window, driven through Main's own menus and
     /// handlers. Modal dialogs are answered by a timer that runs inside their message loop.
     /// </summary>
     [Collection("Program")]
@@ -104,6 +105,46 @@ namespace xnoter.Tests
         static T Find<T>(Form form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true)[0];
+        }
+
+        static string Section(string title)
+        {
+            using (var conn = new SQLiteConnection(db))
+            {
+                conn.Open();
+                var cmd = conn.CreateCommand();
+                cmd.CommandText = "select Section from notes where Title = @title";
+                cmd.Parameters.AddWithValue("@title", Encrypter.TripleDESEncrypt(title));
+                return (string)cmd.ExecuteScalar();
+            }
+        }
+
+        // Runs test with password protection on and a known password, then puts both back.
+        static void WithPassword(Action test)
+        {
+            const string desktop = @"HKEY_CURRENT_USER\Control Panel\Desktop";
+            object saved = Registry.GetValue(desktop, "ActiveScreen", null);
+            string psw = ConfigurationManager.AppSettings["Psw"];
+            Registry.SetValue(desktop, "ActiveScreen", Encrypter.AESEncrypt("pass1234"));
+            ProgramFixture.SetSetting("Psw", "1");
+            try
+            {
+                test();
+            }
+            finally
+            {
+                ProgramFixture.SetSetting("Psw", psw);
+                if (saved == null)
+                    Registry.CurrentUser.OpenSubKey(@"Control Panel\Desktop", true).DeleteValue("ActiveScreen", false);
+                else
+                    Registry.SetValue(desktop, "ActiveScreen", saved);
+            }
+        }
+
+        static void TypePassword(Form prompt, string password)
+        {
+            Find<TextBox>(prompt, "txtPass").Text = password;
+            Find<Button>(prompt, "btnOK").PerformClick();
         }
 
         static string Hint()
@@ -248,6 +289,129 @@ namespace xnoter.Tests
             find.Text = "";
             Call(main, "txtFind_Leave", EventArgs.Empty);
             Assert.Equal(2, main.workList.Items.Count);
+        }
+
+        [Fact]
+        public void SecuredNoteOpensFromTheListOnlyWithThePassword()
+        {
+            WithPassword(() =>
+            {
+                AddNote("Bank", "pin 4321", "Work");
+                main.allNotesList.SelectedItem = "Bank";
+                Call(main, "secureNoteToolStripMenuItem_Click", EventArgs.Empty);
+                int reads = Application.OpenForms.OfType<ReadNote>().Count();
+
+                // A wrong password keeps the prompt open, and cancelling it opens nothing.
+                bool asked = false, keptOpen = false;
+                WhenOpen(f => f.Name == "TypePass", f =>
+                {
+                    asked = true;
+                    TypePassword(f, "wrong1");
+                    keptOpen = f.Visible;
+                    Find<Button>(f, "btnCancel").PerformClick();
+                });
+                Call(main, "allNotesList_DoubleClick", EventArgs.Empty);
+                Assert.True(asked && keptOpen);
+                Assert.Equal(reads, Application.OpenForms.OfType<ReadNote>().Count());
+
+                WhenOpen(f => f.Name == "TypePass", f => TypePassword(f, "pass1234"));
+                Call(main, "allNotesList_DoubleClick", EventArgs.Empty);
+                var read = Application.OpenForms.OfType<ReadNote>().Last();
+                Assert.Equal(reads + 1, Application.OpenForms.OfType<ReadNote>().Count());
+                Assert.Equal("pin 4321", Find<RichTextBox>(read, "txtNote").Text);
+                read.Close();
+            });
+        }
+
+        [Fact]
+        public void HideMovesTheNoteToTheHiddenSectionAndUnhideToTheChosenOne()
+        {
+            WithPassword(() =>
+            {
+                AddNote("Diary", "dear diary", "Personal");
+                main.allNotesList.SelectedItem = "Diary";
+                Call(main, "hideToolStripMenuItem_Click", EventArgs.Empty);
+                Assert.Empty(main.allNotesList.Items);
+                Assert.Equal("Hidden", Section("Diary"));
+
+                WhenOpen(f => f.Name == "UnlockHiddenSection", f => TypePassword(f, "pass1234"));
+                Item("hiddenToolStripMenuItem").PerformClick();
+                Assert.Equal(new[] { "Diary" }, main.hiddenList.Items.Cast<string>());
+
+                // Cancelling the choice of section leaves the note hidden.
+                main.hiddenList.SelectedItem = "Diary";
+                WhenOpen(f => f.Name == "UnhideNote", f => TypePassword(f, "pass1234"));
+                WhenOpen(f => f.Name == "UnhideNoteToSection", f => Find<Button>(f, "btnCancel").PerformClick());
+                Call(main, "hideToolStripMenuItem_Click", EventArgs.Empty);
+                Assert.Equal("Hidden", Section("Diary"));
+
+                main.hiddenList.SelectedItem = "Diary";
+                WhenOpen(f => f.Name == "UnhideNote", f => TypePassword(f, "pass1234"));
+                WhenOpen(f => f.Name == "UnhideNoteToSection", f =>
+                {
+                    Find<ComboBox>(f, "comboSection").SelectedIndex = 2;
+                    Find<Button>(f, "btnOK").PerformClick();
+                });
+                Call(main, "hideToolStripMenuItem_Click", EventArgs.Empty);
+                Assert.Empty(main.hiddenList.Items);
+                Assert.Equal("Projects", Section("Diary"));
+            });
+        }
+
+        [Fact]
+        public void ShareMailsTheNoteAsTheChosenFileOrInTheText()
+        {
+            AddNote("Book ideas", "a story about tea", "Work");
+            string folder = Path.Combine(Path.GetTempPath(), "mail-" + Path.GetRandomFileName());
+            var sink = new SmtpSink.Sink(0, folder);
+            sink.Start();
+            string att = ConfigurationManager.AppSettings["att"], format = ConfigurationManager.AppSettings["ShareFormat"];
+            try
+            {
+                // ShareFormat "0" is TXT, "1" PDF, "2" DOCX; null shares with no attachment ("att" "0").
+                foreach (string shareFormat in new[] { "0", "1", "2", null })
+                {
+                    ProgramFixture.SetSetting("att", shareFormat == null ? "0" : "1");
+                    ProgramFixture.SetSetting("ShareFormat", shareFormat ?? "0");
+                    main.allNotesList.SelectedItem = "Book ideas";
+                    string attachment = null, status = null;
+                    WhenOpen(f => f.Name == "ShareNote", f =>
+                    {
+                        attachment = (string)typeof(ShareNote).GetField("attachment", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+                        Find<TextBox>(f, "txtRecipient").Text = "friend@localhost";
+                        Find<TextBox>(f, "txtPort").Text = sink.Port.ToString();
+                        Find<Button>(f, "btnSend").PerformClick();
+                        status = Find<Label>(f, "labelStatus").Text;
+                        f.Close();
+                    });
+                    Call(main, "shareToolStripMenuItem_Click", EventArgs.Empty);
+                    Assert.Equal(Lang.EmailSentSuccessfully, status);
+                    string eml = Assert.Single(Directory.GetFiles(folder, "*.eml"));
+                    string mail = File.ReadAllText(eml);
+                    File.Delete(eml);
+                    Assert.Contains("Subject: Book ideas", mail);
+                    if (shareFormat == null)
+                    {
+                        Assert.Equal("", attachment);
+                        Assert.DoesNotContain("content-disposition", mail.ToLowerInvariant());
+                        Assert.Contains("a story about tea", mail);
+                        continue;
+                    }
+                    Assert.EndsWith("Book ideas" + new[] { ".txt", ".pdf", ".docx" }[int.Parse(shareFormat)], attachment);
+                    string text = shareFormat == "0" ? File.ReadAllText(attachment) : shareFormat == "1" ? TextExtractor.ReadPDF(attachment) : TextExtractor.ReadDOCX(attachment);
+                    Assert.StartsWith("a story about tea", text);
+                    // The file travels base64-encoded in lines; joined, it is the file itself.
+                    Assert.Contains(Convert.ToBase64String(File.ReadAllBytes(attachment)), mail.Replace("\r\n", ""));
+                    File.Delete(attachment);
+                }
+            }
+            finally
+            {
+                sink.Stop();
+                ProgramFixture.SetSetting("att", att);
+                ProgramFixture.SetSetting("ShareFormat", format);
+                Directory.Delete(folder, true);
+            }
         }
 
         [Fact]

@@ -13,7 +13,7 @@ using Xunit;
 namespace xnoter.Tests
 {
     /// <summary>
-    /// The jobs of the note dialogs (issue 7), driven through the program's own handlers: delete,
+    /// The jobs of the note dialogs, driven through the program's own handlers: delete,
     /// trash, clear, import and export. Modal dialogs are answered by a timer that runs inside
     /// their own message loop.
     /// </summary>

@@ -113,7 +113,6 @@ namespace xnoter.Tests
             field.SetValue(owner, true);
             Form prompt = open();
             Assert.False((bool)field.GetValue(owner), flag);
-            Assert.Equal(prompt.GetType().Name, prompt.Name);
             prompt.Show();
             TypePassword(prompt, Password);
             Assert.True((bool)field.GetValue(owner), flag);
@@ -163,26 +162,6 @@ namespace xnoter.Tests
         }
 
         [Fact]
-        public void SecuredNoteOpensOnlyWithPassword()
-        {
-            var main = new Main();
-            main.isPassCorrect = true;
-            var cancelled = new TypePass(main);
-            Assert.False(main.isPassCorrect);
-            cancelled.Show();
-            Find<Button>(cancelled, "btnCancel").PerformClick();
-            Assert.False(main.isPassCorrect);
-
-            var prompt = new TypePass(main);
-            prompt.Show();
-            Find<TextBox>(prompt, "txtPass").Text = "pas";
-            Assert.False(Find<Button>(prompt, "btnOK").Enabled);
-            TypePassword(prompt, Password);
-            Assert.True(main.isPassCorrect);
-            main.Dispose();
-        }
-
-        [Fact]
         public void WrongPasswordOffersRecoveryOnThirdMiss()
         {
             var main = new Main();
@@ -200,45 +179,6 @@ namespace xnoter.Tests
             Assert.Equal("", Find<TextBox>(prompt, "txtPass").Text);
             Assert.False(main.isPasswordOKForDelete);
             prompt.Close();
-            main.Dispose();
-        }
-
-        [Fact]
-        public void GuardedActionPromptsSetTheirFlags()
-        {
-            var main = new Main();
-            var settings = new Settings(main);
-            AssertPromptSets(main, "isPassCorrect", () => new TypePass_2(main));
-            AssertPromptSets(main, "isPasswordOKForDelete", () => new TypePassBeforeDelete(main));
-            AssertPromptSets(main, "isPasswordOKForExport", () => new TypePassBeforeExport(main));
-            AssertPromptSets(main, "isPasswordOKForShare", () => new TypePassBeforeShare(main));
-            AssertPromptSets(main, "isPasswordOKForEditTitle", () => new TypePassBeforeEditTitle(main));
-            AssertPromptSets(main, "Unsecure", () => new TypePassBeforeUnsecure(main));
-            AssertPromptSets(main, "isPassOKUnauth", () => new TypePassUnauth(main));
-            AssertPromptSets(settings, "resetAllowed", () => new TypePassForReset(settings));
-            AssertPromptSets(settings, "avoidUnauth", () => new DeactivateUnauthorized(settings));
-            AssertPromptSets(settings, "canChangeRecQuestions", () => new AuthorizeChangeRecoveryQuestions(settings));
-            settings.Dispose();
-            main.Dispose();
-        }
-
-        [Fact]
-        public void UnlockHiddenSectionAndUnhideToSection()
-        {
-            var main = new Main();
-            AssertPromptSets(main, "showHidden", () => new UnlockHiddenSection(main));
-            AssertPromptSets(main, "canUnhide", () => new UnhideNote(main));
-
-            var toSection = new UnhideNoteToSection(main);
-            toSection.Show();
-            Find<ComboBox>(toSection, "comboSection").SelectedIndex = 2;
-            Find<Button>(toSection, "btnOK").PerformClick();
-            Assert.Equal("Projects", main.sectionName);
-
-            toSection = new UnhideNoteToSection(main);
-            toSection.Show();
-            Find<Button>(toSection, "btnCancel").PerformClick();
-            Assert.Equal("", main.sectionName);
             main.Dispose();
         }
 

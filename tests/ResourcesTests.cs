@@ -13,7 +13,7 @@ using Xunit;
 namespace xnoter.Tests
 {
     /// <summary>
-    /// Resources (issue 5): every existing form loads its embedded xnoter.X.resources and the
+    /// Resources: every existing form loads its embedded xnoter.X.resources and the
     /// xnoter.Lang strings, opens, and shows the texts its SetLanguage writes.
     /// </summary>
     [Collection("Program")]

@@ -14,7 +14,7 @@ using Xunit;
 namespace xnoter.Tests
 {
     /// <summary>
-    /// The Settings form (issue 11): each page keeps what was changed when it is opened again, and
+    /// The Settings form: each page keeps what was changed when it is opened again, and
     /// the database and reset jobs run through its own buttons. Modal dialogs are answered by a
     /// timer that runs inside their own message loop.
     /// </summary>

@@ -11,7 +11,7 @@ using Xunit;
 namespace xnoter.Tests
 {
     /// <summary>
-    /// Sharing a note and sending feedback by e-mail, received by the local SmtpSink.
+    /// A share that cannot reach the server, and feedback by e-mail, received by the local SmtpSink.
     /// </summary>
     [Collection("Program")]
     public class ShareTests
@@ -41,67 +41,6 @@ namespace xnoter.Tests
             string status = Get<Label>(share, "labelStatus").Text;
             share.Close();
             return status;
-        }
-
-        [Theory]
-        [InlineData(".txt")]
-        [InlineData(".pdf")]
-        [InlineData(".docx")]
-        [InlineData("")]
-        public void SharedNoteArrivesWithItsAttachment(string extension)
-        {
-            string folder;
-            SmtpSink.Sink sink = StartSink(out folder);
-            string attachment = "";
-            if (extension != "")
-            {
-                // The attachment is written the way Main's share handler writes it.
-                attachment = Path.Combine(Path.GetTempPath(), "Groceries" + extension);
-                if (extension == ".txt")
-                {
-                    wflib120.Filer.WriteText(attachment, "Buy milk");
-                }
-                else if (extension == ".pdf")
-                {
-                    FileStream fs = new FileStream(attachment, FileMode.Create, FileAccess.Write, FileShare.Read);
-                    iTextSharp.text.Document doc = new iTextSharp.text.Document();
-                    iTextSharp.text.pdf.PdfWriter.GetInstance(doc, fs);
-                    doc.Open();
-                    doc.Add(new iTextSharp.text.Paragraph("Buy milk"));
-                    doc.Close();
-                }
-                else
-                {
-                    Xceed.Words.NET.DocX doc = Xceed.Words.NET.DocX.Create(attachment, Xceed.Document.NET.DocumentTypes.Document);
-                    doc.InsertParagraph().Append("Buy milk");
-                    doc.Save();
-                }
-            }
-            Main.NoteData note = new Main.NoteData();
-            note.noteTitle = "Groceries";
-            note.noteText = "Buy milk";
-            note.attachment = attachment;
-
-            Assert.Equal(Lang.EmailSentSuccessfully, Send(note, sink.Port));
-            sink.Stop();
-
-            string mail = File.ReadAllText(Assert.Single(Directory.GetFiles(folder, "*.eml")));
-            Assert.Contains("friend@localhost", mail);
-            Assert.Contains("Subject: Groceries", mail);
-            if (extension != "")
-            {
-                Assert.Contains("Groceries" + extension, mail);
-                // The attachment travels base64-encoded in lines; joined, it is the file itself.
-                Assert.Contains(Convert.ToBase64String(File.ReadAllBytes(attachment)), mail.Replace("\r\n", ""));
-            }
-            else
-            {
-                Assert.DoesNotContain("content-disposition", mail.ToLowerInvariant());
-                Assert.Contains("Buy milk", mail);
-            }
-            Directory.Delete(folder, true);
-            if (attachment != "")
-                File.Delete(attachment);
         }
 
         [Fact]

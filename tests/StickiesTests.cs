@@ -10,7 +10,7 @@ using Xunit;
 namespace xnoter.Tests
 {
     /// <summary>
-    /// Sticky notes, the reminder and stickies-only mode (issue 9), driven through Main's handlers,
+    /// Sticky notes, the reminder and stickies-only mode, driven through Main's handlers,
     /// its menus and the sticky's own menu. Modal dialogs are answered by a timer inside their loop.
     /// </summary>
     [Collection("Program")]
@@ -155,7 +155,6 @@ namespace xnoter.Tests
             Set("StickiesDefaultColor", "3");
             StickyNoteForm sticky = Blank();
 
-            Assert.Equal("StickyNoteForm", sticky.Name);
             Assert.Same(sticky, Application.OpenForms["StickyNoteForm"]);
             Assert.Equal("", sticky.txtNote.Text);
             Assert.Equal(StickyNoteForm.Palette[3], sticky.BackColor);

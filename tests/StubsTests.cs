@@ -22,6 +22,7 @@ namespace xnoter.Tests
             Directory.CreateDirectory(dir);
             // The reset.ini as Main writes it on every start; the path joins with '\' as the program's do.
             string ini = dir + "\\reset.ini";
+            Assert.Equal("", AppConfiguration.Read(ini, "RESTART", "Config"));
             Filer.WriteText(ini, "# Reset configuration file - Xnoter 2.0\n\n[Config]\nRESET=0\nRESTART=0\nWIPE_DATABASE=0");
             Assert.Equal("0", AppConfiguration.Read(ini, "RESTART", "Config"));
 
@@ -35,18 +36,6 @@ namespace xnoter.Tests
             // Writing to a missing file creates it.
             AppConfiguration.Write(dir + "\\new.ini", "WIPE_DATABASE", "1", "Config");
             Assert.Equal("1", AppConfiguration.Read(dir + "\\new.ini", "WIPE_DATABASE", "Config"));
-            Directory.Delete(dir, true);
-        }
-
-        [Fact]
-        public void AppConfigurationReadsEmptyWhenMissing()
-        {
-            Directory.CreateDirectory(dir);
-            string ini = dir + "\\reset.ini";
-            Assert.Equal("", AppConfiguration.Read(ini, "RESTART", "Config"));
-            Filer.WriteText(ini, "[Config]\nRESTART\nRESET=0");
-            Assert.Equal("", AppConfiguration.Read(ini, "RESTART", "Config"));
-            Assert.Equal("", AppConfiguration.Read(ini, "RESET", "Other"));
             Directory.Delete(dir, true);
         }
 

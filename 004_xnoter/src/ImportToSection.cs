@@ -35,9 +35,6 @@ namespace xnoter
             InitializeComponent();
             data = d;
             main = m;
-            // Main never resets these, so every open starts from "nothing imported".
-            main.setImportedFileToBin = false;
-            main.importWithPass = false;
             // The title is the file name and is not editable: Main writes the bin row under it.
             txtTitle.Text = data.importTitle;
         }

@@ -233,8 +233,9 @@ namespace xnoter
         }
 
         /// <summary>
-        /// This keeps the theme field in step with the selection; the drop-down-closed handler
-        /// compares against it, so the two handlers depend on event order.
+        /// This keeps the theme field in step with the selection. The drop-down-closed handler
+        /// compares against the saved "app" value instead, as Mono raises the two events in the
+        /// other order.
         /// </summary>
         void comboThemes_SelectedIndexChanged(object sender, EventArgs e)
         {

@@ -891,8 +891,6 @@ namespace xnoter
             sp.SaveSettings("NKey", "N");
             sp.SaveSettings("IKey", "I");
             sp.SaveSettings("FKey", "F");
-            // The stored value for BSKey and the text shown in comboBlankSticky are set separately
-            // here.
             sp.SaveSettings("BSKey", "B");
             sp.SaveSettings("MKey", "S");
             sp.SaveSettings("RKey", "R");
@@ -959,8 +957,8 @@ namespace xnoter
             // above threw. It acts only when reset.ini holds RESTART=1 in the Config section.
             if (AppConfiguration.Read(Application.StartupPath + "\\reset.ini", "RESTART", "Config") == "1")
             {
-                // Application.Restart closes this process and starts a new one, so nothing after
-                // this line in the handler would run.
+                // Application.Restart starts a new process; Environment.Exit ends this one, which
+                // Mono's Restart leaves running, so nothing after these lines runs.
                 Application.Restart();
                 Environment.Exit(0);
             }
@@ -1154,7 +1152,7 @@ namespace xnoter
         }
 
         /// <summary>
-        /// The "Recovery" app setting decides the flow. With "0" or "1", the questions dialog opens
+        /// The "Recovery" app setting decides the flow. With "1", the questions dialog opens
         /// directly. With "2", AuthorizeChangeRecoveryQuestions must first set
         /// canChangeRecQuestions. Any other value or a missing key does nothing.
         /// </summary>
@@ -1162,7 +1160,6 @@ namespace xnoter
         {
             switch (ConfigurationManager.AppSettings["Recovery"])
             {
-                case "0":
                 case "1":
                     RecoveryQuestions r1 = new RecoveryQuestions();
                     r1.ShowDialog();

@@ -324,6 +324,7 @@ namespace xnoter
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Share";
             this.Load += new System.EventHandler(this.ShareNote_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.ShareNote_FormClosed);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

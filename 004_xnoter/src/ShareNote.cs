@@ -18,6 +18,7 @@ namespace xnoter
     {
         Main.NoteData note;
         string attachment;
+        bool sent;
         SaveParams sp = new SaveParams();
 
         public ShareNote(Main.NoteData noteData)
@@ -164,11 +165,16 @@ namespace xnoter
                 return;
             }
             labelStatus.Text = Lang.EmailSentSuccessfully;
-            // The message is disposed by now, so the attachment's file is no longer open.
-            if (attachment != "" && ConfigurationManager.AppSettings["deleteSent"] == "true")
-                File.Delete(attachment);
+            sent = true;
             if (chkCloseOnSend.Checked)
                 Close();
+        }
+
+        // A sent attachment is deleted when the dialog closes, so that Send can be pressed again.
+        private void ShareNote_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            if (sent && attachment != "" && ConfigurationManager.AppSettings["deleteSent"] == "true")
+                File.Delete(attachment);
         }
 
         private void btnCancel_Click(object sender, EventArgs e)

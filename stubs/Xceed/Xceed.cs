@@ -11,7 +11,7 @@ using W = DocumentFormat.OpenXml.Wordprocessing;
 
 namespace Xceed.Document.NET
 {
-    public enum DocumentTypes { Document, Template, Pdf }
+    public enum DocumentTypes { Document }
 
     public sealed class Font
     {

@@ -16,9 +16,7 @@ using UglyToad.PdfPig.Writer;
 
 namespace iTextSharp.text
 {
-    public interface IElement { }
-
-    public class Paragraph : IElement
+    public class Paragraph
     {
         internal readonly string Text;
 
@@ -41,9 +39,9 @@ namespace iTextSharp.text
 
         public bool Open() { return true; }
 
-        public bool Add(IElement element)
+        public bool Add(Paragraph element)
         {
-            paragraphs.Add((Paragraph)element);
+            paragraphs.Add(element);
             return true;
         }
 
