@@ -528,41 +528,37 @@ namespace xnoter.Tests
         [Fact]
         public void AuthOpensMainOnlyWithThePassword()
         {
-            const string desktop = @"HKEY_CURRENT_USER\Control Panel\Desktop";
-            object saved = Registry.GetValue(desktop, "ActiveScreen", null);
-            Registry.SetValue(desktop, "ActiveScreen", Encrypter.AESEncrypt("pass1234"));
-            var auth = new Auth();
-            int mains = Application.OpenForms.OfType<Main>().Count();
-            try
+            WithPassword(() =>
             {
-                auth.Show();
-                var pass = Find<TextBox>(auth, "txtPass");
-                pass.Text = "wrong1";
-                Find<Button>(auth, "btnOK").PerformClick();
-                Assert.True(auth.Visible);
-                Assert.Equal(mains, Application.OpenForms.OfType<Main>().Count());
+                var auth = new Auth();
+                int mains = Application.OpenForms.OfType<Main>().Count();
+                try
+                {
+                    auth.Show();
+                    var pass = Find<TextBox>(auth, "txtPass");
+                    pass.Text = "wrong1";
+                    Find<Button>(auth, "btnOK").PerformClick();
+                    Assert.True(auth.Visible);
+                    Assert.Equal(mains, Application.OpenForms.OfType<Main>().Count());
 
-                pass.Text = "pass1234";
-                Find<Button>(auth, "btnOK").PerformClick();
-                Assert.False(auth.Visible);
-                Assert.Equal(mains + 1, Application.OpenForms.OfType<Main>().Count());
-                Main opened = Application.OpenForms.OfType<Main>().Last();
-                Assert.True(opened.Visible);
+                    pass.Text = "pass1234";
+                    Find<Button>(auth, "btnOK").PerformClick();
+                    Assert.False(auth.Visible);
+                    Assert.Equal(mains + 1, Application.OpenForms.OfType<Main>().Count());
+                    Main opened = Application.OpenForms.OfType<Main>().Last();
+                    Assert.True(opened.Visible);
 
-                // When Main closes without ending the process (a restart), the login form closes too.
-                App.Configuration.AppConfiguration.Write(Application.StartupPath + "\\reset.ini", "RESTART", "1", "Config");
-                opened.Close();
-                Assert.True(auth.IsDisposed);
-            }
-            finally
-            {
-                App.Configuration.AppConfiguration.Write(Application.StartupPath + "\\reset.ini", "RESTART", "0", "Config");
-                if (saved == null)
-                    Registry.CurrentUser.OpenSubKey(@"Control Panel\Desktop", true).DeleteValue("ActiveScreen", false);
-                else
-                    Registry.SetValue(desktop, "ActiveScreen", saved);
-                if (!auth.IsDisposed) auth.Close();
-            }
+                    // When Main closes without ending the process (a restart), the login form closes too.
+                    App.Configuration.AppConfiguration.Write(Application.StartupPath + "\\reset.ini", "RESTART", "1", "Config");
+                    opened.Close();
+                    Assert.True(auth.IsDisposed);
+                }
+                finally
+                {
+                    App.Configuration.AppConfiguration.Write(Application.StartupPath + "\\reset.ini", "RESTART", "0", "Config");
+                    if (!auth.IsDisposed) auth.Close();
+                }
+            });
         }
 
         /// <summary>Finds a top-level window by its title and closes it the way a window manager does.</summary>
