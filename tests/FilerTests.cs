@@ -28,15 +28,20 @@ namespace xnoter.Tests
         }
 
         [Fact]
-        public void MissingFileOrFolderIsSwallowed()
+        public void MissingFileOrFolderGivesNoEarlierResult()
         {
             string missing = Path.Combine(Path.GetTempPath(), "missing-" + Path.GetRandomFileName());
-            Filer.WriteText(Path.Combine(Path.GetTempPath(), "filer-known.txt"), "kept");
-            // A failed read hands back what the last good read left.
-            Assert.Equal("kept", Filer.ReadText(Path.Combine(Path.GetTempPath(), "filer-known.txt")).Trim());
-            Assert.Equal("kept", Filer.ReadText(Path.Combine(missing, "x.txt")).Trim());
-            // A failed count keeps the last good count.
-            Assert.Equal(Filer.CountFiles(Path.GetTempPath()), Filer.CountFiles(missing));
+            string known = Path.Combine(Path.GetTempPath(), "filer-known.txt");
+            Assert.True(Filer.WriteText(known, "kept"));
+            // A file that cannot be created is reported.
+            Assert.False(Filer.WriteText(Path.Combine(missing, "x.txt"), "lost"));
+            // A failed read gives null, not what the last good read left.
+            Assert.Equal("kept", Filer.ReadText(known).Trim());
+            Assert.Null(Filer.ReadText(Path.Combine(missing, "x.txt")));
+            // A failed count gives 0, not the last good count.
+            Assert.NotEqual("0", Filer.CountFiles(Path.GetTempPath()));
+            Assert.Equal("0", Filer.CountFiles(missing));
+            File.Delete(known);
         }
     }
 }

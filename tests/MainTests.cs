@@ -147,6 +147,19 @@ namespace xnoter.Tests
             Find<Button>(prompt, "btnOK").PerformClick();
         }
 
+        [DllImport("libc")] static extern int readlink(string path, byte[] buffer, int size);
+
+        // The open handles of this process on the database file.
+        static int DatabaseHandles()
+        {
+            return Directory.GetFiles("/proc/self/fd").Count(fd =>
+            {
+                var buffer = new byte[4096];
+                int n = readlink(fd, buffer, buffer.Length);
+                return n > 0 && System.Text.Encoding.UTF8.GetString(buffer, 0, n).EndsWith("/xnoter.db");
+            });
+        }
+
         static string Hint()
         {
             return Find<Label>(main, "labelHint").Text;
@@ -190,7 +203,12 @@ namespace xnoter.Tests
         {
             Item("addNoteToolStripMenuItem1").PerformClick();
             var form = (NewNote)Application.OpenForms["NewNote"];
+            Find<RichTextBox>(form, "txtNote").Text = "at";
             Find<ComboBox>(form, "comboTitle").Text = "Meeting";
+            Find<RichTextBox>(form, "txtNote").Text = "at ten!";
+            // Undo in the note goes back to the note's own last text, never to the title.
+            Call(form, "undoToolStripMenuItemY_Click", EventArgs.Empty);
+            Assert.Equal("at", Find<RichTextBox>(form, "txtNote").Text);
             Find<RichTextBox>(form, "txtNote").Text = "at ten";
             Find<ComboBox>(form, "comboSection").SelectedIndex = 3;
             Find<Button>(form, "btnSave").PerformClick();
@@ -202,6 +220,25 @@ namespace xnoter.Tests
             Assert.DoesNotContain("Meeting", main.personalList.Items.Cast<string>());
             Assert.Contains("Meeting", Item("savedNotes").DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
             Assert.StartsWith("1 ", Hint());
+
+            // A protection row that cannot be written is reported, not dropped.
+            Sql("alter table bin rename to bin_away");
+            try
+            {
+                Item("addNoteToolStripMenuItem1").PerformClick();
+                form = (NewNote)Application.OpenForms["NewNote"];
+                Find<ComboBox>(form, "comboTitle").Text = "Unflagged";
+                Find<RichTextBox>(form, "txtNote").Text = "secret";
+                bool told = false;
+                WhenOpen(f => f.GetType().Name == "MessageBoxForm", f => { told = true; f.DialogResult = DialogResult.OK; });
+                Find<Button>(form, "btnSave").PerformClick();
+                form.Close();
+                Assert.True(told);
+            }
+            finally
+            {
+                Sql("alter table bin_away rename to bin");
+            }
         }
 
         [Fact]
@@ -215,6 +252,15 @@ namespace xnoter.Tests
             Find<CheckBox>(read, "chkEditNote").Checked = true;
             Find<RichTextBox>(read, "txtNote").Text = "second draft";
             Call(read, "txtNote_KeyPress", new KeyPressEventArgs('t'));
+            // Paste as plain text goes in at the caret, over the selection.
+            Clipboard.SetText("third");
+            var note = Find<RichTextBox>(read, "txtNote");
+            read.Activate();
+            note.Focus();
+            note.Select(0, 6);
+            Call(read, "pasteAsPlainTextToolStripMenuItem_Click", EventArgs.Empty);
+            Assert.Equal("third draft", note.Text);
+            note.Text = "second draft";
             // Moving the note from the reader refreshes this main window, not a new one.
             Call(read, "workToolStripMenuItem_Click", EventArgs.Empty);
             Assert.Contains("Plan", main.workList.Items.Cast<string>());
@@ -320,6 +366,31 @@ namespace xnoter.Tests
                 Assert.Equal(reads + 1, Application.OpenForms.OfType<ReadNote>().Count());
                 Assert.Equal("pin 4321", Find<RichTextBox>(read, "txtNote").Text);
                 read.Close();
+
+                // Asking for it from any list, by double click, Enter or the read menu, or from the
+                // tray's saved notes, leaves no handle on the database open.
+                foreach (string section in new[] { "Favorites", "Personal", "Projects", "Work", null })
+                {
+                    string list = section == null ? "allNotes" : section.ToLower();
+                    Sql("update notes set Section = @section where Title = @title", "Bank", null, section ?? "Work");
+                    main.ReadData();
+                    Item(list + "ToolStripMenuItem").PerformClick();
+                    ((ListBox)typeof(Main).GetField(list + "List", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(main)).SelectedItem = "Bank";
+                    foreach (var ask in new Action[] {
+                        () => Call(main, list + "List_DoubleClick", EventArgs.Empty),
+                        () => Call(main, list + "List_KeyDown", new KeyEventArgs(Keys.Enter)),
+                        () => Call(main, "readToolStripMenuItem_Click", EventArgs.Empty),
+                        () => Item("savedNotes").DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "Bank").PerformClick() })
+                    {
+                        // What earlier work left for the finalizers is released first.
+                        GC.Collect();
+                        GC.WaitForPendingFinalizers();
+                        int handles = DatabaseHandles();
+                        WhenOpen(f => f.Name.StartsWith("TypePass"), f => Find<Button>(f, "btnCancel").PerformClick());
+                        ask();
+                        Assert.Equal(handles, DatabaseHandles());
+                    }
+                }
             });
         }
 

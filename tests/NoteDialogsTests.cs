@@ -238,6 +238,39 @@ namespace xnoter.Tests
             Assert.Equal(0, Count("notes", "Epsilon"));
             Assert.Equal("fifth", Text("select Notes from trash where Title = @title", "Epsilon"));
             Assert.Equal(1, Sql("select count(*) from trash where Title = @title and Section = 'Work'", "Epsilon"));
+
+            // A note whose trash row cannot be written stays where it is.
+            AddNote("Zeta", "sixth");
+            var rn3 = new ReadNote(new Main.Data { filename = "Zeta" }, main);
+            rn3.Show();
+            Sql("alter table trash rename to trash_away");
+            try
+            {
+                ClickWhenOpen("DeleteWarningFromRN_1", "btnToTrash");
+                Click(rn3, "deleteToolStripMenuItem1_Click");
+            }
+            finally
+            {
+                Sql("alter table trash_away rename to trash");
+            }
+            Assert.Equal("sixth", Text("select Notes from notes where Title = @title", "Zeta"));
+
+            // Without the question, a permanent delete also closes the note and refreshes the list.
+            ProgramFixture.SetSetting("Deletion", "0");
+            ProgramFixture.SetSetting("pdel", "true");
+            try
+            {
+                var rn4 = new ReadNote(new Main.Data { filename = "Zeta" }, main);
+                rn4.Show();
+                Click(rn4, "deleteToolStripMenuItem1_Click");
+                Assert.Equal(0, Count("notes", "Zeta"));
+                Assert.True(rn4.IsDisposed);
+                Assert.DoesNotContain("Zeta", main.allNotesList.Items.Titles());
+            }
+            finally
+            {
+                ProgramFixture.SetSetting("pdel", "false");
+            }
         }
 
         // ---- trash ----
@@ -344,7 +377,7 @@ namespace xnoter.Tests
                 var doc = new Document();
                 PdfWriter.GetInstance(doc, stream);
                 doc.Open();
-                doc.Add(new Paragraph("pdf body"));
+                doc.Add(new Paragraph("pdf body: café, привет"));
                 doc.Close();
             }
 
@@ -353,7 +386,7 @@ namespace xnoter.Tests
             word.InsertParagraph().Append("docx body");
             word.Save();
 
-            var cases = new[] { new[] { txt, "Plain", "text body" }, new[] { pdf, "Printed", "pdf body" }, new[] { docx, "Worded", "docx body" } };
+            var cases = new[] { new[] { txt, "Plain", "text body" }, new[] { pdf, "Printed", "pdf body: café, привет" }, new[] { docx, "Worded", "docx body" } };
             foreach (var c in cases)
             {
                 FileDialogAnswers(c[0]);

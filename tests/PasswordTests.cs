@@ -162,6 +162,25 @@ namespace xnoter.Tests
         }
 
         [Fact]
+        public void WizardProtectsNotesOnlyWhileAPasswordIsTyped()
+        {
+            var wizard = new FirstRunForm();
+            wizard.Show();
+            Find<Button>(wizard, "btnNext").PerformClick();
+            Find<Button>(wizard, "btnNext").PerformClick();
+            var password = Find<TextBox>(wizard, "txtPasswordForNotes");
+            password.Text = "abcd";
+            Assert.Equal("1", ConfigurationManager.AppSettings["Psw"]);
+            Assert.Equal("abcd", Stored("ActiveScreen"));
+
+            // Emptied again, there is no password and so no protection.
+            password.Text = "";
+            Assert.Equal("0", ConfigurationManager.AppSettings["Psw"]);
+            Assert.Null(Registry.GetValue(Desktop, "ActiveScreen", null));
+            wizard.Close();
+        }
+
+        [Fact]
         public void WrongPasswordOffersRecoveryOnThirdMiss()
         {
             var main = new Main();

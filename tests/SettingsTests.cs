@@ -192,6 +192,8 @@ namespace xnoter.Tests
                 typeof(FontDialog).GetMethod("OnClickOkButton", Private).Invoke(dialog, new object[] { null, EventArgs.Empty });
             });
             Find<Button>(s, "btnChangeFont").PerformClick();
+            // The main lists take the chosen style at once.
+            Assert.True(main.allNotesList.Font.Bold);
             Find<CheckBox>(s, "chkUseForMainList").Checked = true;
             Find<CheckBox>(s, "chkBoldOnTitle").Checked = true;
             Assert.True(main.allNotesList.Font.Bold);
@@ -391,6 +393,20 @@ namespace xnoter.Tests
             File.Move(live + ".away", live);
             Assert.True(notFound);
 
+            // The database is not copied onto itself, to the program's own folder or from it: that
+            // is reported, not thrown out of the click, and the notes stay.
+            AddNote();
+            typeof(Settings).GetField("backupFolder", Private).SetValue(s, Application.StartupPath);
+            int reported = 0;
+            WhenOpen(f => f.GetType().Name == "MessageBoxForm", f => { reported++; f.DialogResult = DialogResult.OK; });
+            Find<Button>(s, "btnExport").PerformClick();
+            WhenOpen(f => f.GetType().Name == "MessageBoxForm", f => { reported++; f.DialogResult = DialogResult.OK; });
+            FileDialogAnswers(Application.StartupPath + "/xnoter.db");
+            Find<Button>(s, "btnImport").PerformClick();
+            Assert.Equal(2, reported);
+            Assert.Equal(1, Sql("select count(*) from notes where Title = @title"));
+            Assert.Equal(backup, Find<TextBox>(s, "txtExport").Text);
+
             s = Reopen(s);
             Assert.Equal(backup, Find<TextBox>(s, "txtExport").Text);
             Assert.StartsWith(backup.Replace('\\', '/'), Find<TextBox>(s, "txtImport").Text.Replace('\\', '/'));
@@ -447,6 +463,26 @@ namespace xnoter.Tests
             Assert.Equal(0, Sql("select count(*) from notes"));
             Assert.Equal(1, Sql("select count(*) from tasks where ID = 0 and Title = 'null'"));
             AppConfiguration.Write(resetIni, "WIPE_DATABASE", "0", "Config");
+
+            // A database that cannot be read stops the reset, which says so and asks for no restart.
+            string live = Application.StartupPath + "\\xnoter.db";
+            File.Move(live, live + ".away");
+            File.WriteAllText(live, "not a database");
+            AppConfiguration.Write(resetIni, "RESTART", "0", "Config");
+            var resetting = new ResetingSettings();
+            try
+            {
+                resetting.Show();
+                Application.DoEvents();
+                Assert.Equal(Lang.ResetSettingsError, Find<Label>(resetting, "labelStatus").Text);
+                Assert.Equal("0", AppConfiguration.Read(resetIni, "RESTART", "Config"));
+            }
+            finally
+            {
+                resetting.Close();
+                File.Delete(live);
+                File.Move(live + ".away", live);
+            }
         }
     }
 }

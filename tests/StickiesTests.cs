@@ -206,6 +206,24 @@ namespace xnoter.Tests
             Assert.Equal("16", Get("StickiesFontSize"));
             Assert.Equal("Bold", Get("StickiesFontStyle"));
 
+            // With no size saved, or a saved font that is not listed, choosing the other one
+            // saves and changes nothing.
+            string size = Get("StickiesFontSize"), font = Get("StickiesFont");
+            Set("StickiesFontSize", null);
+            var picker = new StickiesFont(new StickyNoteForm.FormLocation(), sticky);
+            picker.Show();
+            Find<ComboBox>(picker, "comboFonts").SelectedIndex = 0;
+            picker.Close();
+            Assert.Null(Get("StickiesFontSize"));
+            Set("StickiesFontSize", size);
+            Set("StickiesFont", "No such font");
+            picker = new StickiesFont(new StickyNoteForm.FormLocation(), sticky);
+            picker.Show();
+            Find<ComboBox>(picker, "comboFontSize").SelectedItem = "12";
+            picker.Close();
+            Assert.Equal("No such font", Get("StickiesFont"));
+            Set("StickiesFont", font);
+
             // "default": the chosen colour also becomes the default; "current": this sticky only.
             var colors = ((ToolStripMenuItem)sticky.MainMenuStrip.Items.Find("colorsToolStripMenuItem", false)[0]).DropDownItems;
             Assert.Equal(10, colors.Count);

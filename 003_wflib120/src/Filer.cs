@@ -12,8 +12,8 @@ namespace wflib120
     public static class Filer
     {
         /// <summary>
-        /// Shared across calls: when a read fails, ReadText returns whatever the last successful
-        /// read left here, or null if none has succeeded yet.
+        /// Shared across calls. A failed read sets it back to null, so ReadText returns null for
+        /// that file, never the text of an earlier one.
         /// </summary>
         static string text;
         static int lineCount;
@@ -25,20 +25,25 @@ namespace wflib120
         #region Save text to a text file
 
         [Description("Write text to file and save to path")]
-        public static void WriteText(string path, string text)
+        public static bool WriteText(string path, string text)
         {
             try
             {
                 // FileMode.Create truncates an existing file. WriteLine adds a line break after
-                // the text, so the file ends with a newline.
+                // the text, so the file ends with a newline. The writer is closed even when the
+                // write fails.
                 FileStream fileStream = new FileStream(path, FileMode.Create, FileAccess.Write);
-                StreamWriter streamWriter = new StreamWriter(fileStream);
-                streamWriter.WriteLine(text);
-                streamWriter.Close();
-                streamWriter.Dispose();
+                using (StreamWriter streamWriter = new StreamWriter(fileStream))
+                {
+                    streamWriter.WriteLine(text);
+                }
+                return true;
             }
             catch
-            { }
+            {
+                // A file that cannot be created or written is reported to the caller.
+                return false;
+            }
         }
 
         #endregion
@@ -71,7 +76,9 @@ namespace wflib120
                 text = File.ReadAllText(path);
             }
             catch
-            { }
+            {
+                text = null;
+            }
 
             return text;
         }
@@ -103,13 +110,14 @@ namespace wflib120
         {
             try
             {
-                // On failure lineCount keeps its previous value, so a missing file reports the
-                // last count rather than zero. A file with no text counts as 0 lines.
+                // A missing or unreadable file counts as 0, as does a file with no text.
                 lineCount = File.ReadAllLines(path).Count();
 
             }
             catch
-            { }
+            {
+                lineCount = 0;
+            }
 
             return lineCount.ToString();
         }
@@ -125,7 +133,9 @@ namespace wflib120
                 fileCount = Directory.GetFiles(folder).Count();
             }
             catch
-            { }
+            {
+                fileCount = 0;
+            }
             return fileCount.ToString();
         }
 
@@ -140,7 +150,9 @@ namespace wflib120
                 subfolderCount = Directory.GetDirectories(folder).Count();
             }
             catch
-            { }
+            {
+                subfolderCount = 0;
+            }
             return subfolderCount.ToString();
         }
 
@@ -157,7 +169,9 @@ namespace wflib120
                 filesAndFoldersCount = Directory.GetFiles(folder).Count() + Directory.GetDirectories(folder).Count();
             }
             catch
-            { }
+            {
+                filesAndFoldersCount = 0;
+            }
             return filesAndFoldersCount.ToString();
         }
 

@@ -199,9 +199,9 @@ namespace xnoter
                         panelCompleteSetup.Visible = true;
                         txtWelcomeMessage.Visible = false;
                         this.ActiveControl = txtHint;
-                        // Next starts enabled when either field already holds text. After that,
-                        // the password handler enables it only at four or more characters.
-                        btnNext.Enabled = (txtHint.Text != "" || txtPasswordForNotes.Text != "") ? true : false;
+                        // Next starts enabled only when the password box already holds four or
+                        // more characters, the same rule the password handler applies.
+                        btnNext.Enabled = txtPasswordForNotes.Text.Length >= 4;
                     }
                     else if (rbSkipSetup.Checked)
                     {
@@ -355,9 +355,9 @@ namespace xnoter
 
         private void txtPasswordForNotes_TextChanged(object sender, EventArgs e)
         {
-            // Psw is set to "1" on every edit, including one that empties the box. Only
-            // GoBackAndClearValues puts it back to "0".
-            sp.SaveSettings("Psw", "1");
+            // Psw is "1" only while a password is stored below, so a box emptied again leaves no
+            // protection without a password.
+            sp.SaveSettings("Psw", txtPasswordForNotes.Text.Length >= 4 ? "1" : "0");
 
             // A password of at least four characters enables Next and is stored encrypted under
             // ActiveScreen on every keystroke. Anything shorter removes the stored value instead.

@@ -71,6 +71,9 @@ namespace xnoter
                                 }
                             }
                         }
+                        reader.Close();
+                        cmd.Dispose();
+                        conn.Close();
                          }
                     catch { }
                     }
@@ -109,6 +112,7 @@ namespace xnoter
                                 DeleteThisNote = false;
                                 DeleteNote();
                                 UpdateSavedList();
+                                DeleteFromBin();
                             }
                             else if (DeleteThisNote == false && ToTrash == true)
                             {
@@ -128,8 +132,11 @@ namespace xnoter
                         {
                             // Without the confirmation dialog, the pdel setting alone chooses
                             // between permanent deletion and moving to the trash.
-                            if (ConfigurationManager.AppSettings["pdel"].Equals("true"))           
-                                 DeleteNote();
+                            if (ConfigurationManager.AppSettings["pdel"].Equals("true"))
+                            {
+                                DeleteNote();
+                                DeleteFromBin();
+                            }
                             
                             else
                             {
@@ -150,6 +157,8 @@ namespace xnoter
                             {
                                 DeleteThisNote = false;
                                 DeleteNote();
+                                UpdateSavedList();
+                                DeleteFromBin();
                             }
                             else if (DeleteThisNote == false && ToTrash == true)
                             {
@@ -165,7 +174,10 @@ namespace xnoter
                         else
                         {
                             if (ConfigurationManager.AppSettings["pdel"].Equals("true"))
+                            {
                                 DeleteNote();
+                                DeleteFromBin();
+                            }
                             
                             else
                             {
@@ -238,6 +250,9 @@ namespace xnoter
                                     }
                                 }
                             }
+                            reader.Close();
+                            cmd.Dispose();
+                            conn.Close();
                         }
                         catch { }
                     }
@@ -269,6 +284,7 @@ namespace xnoter
                                     DeleteThisNote = false;
                                     DeleteNote();
                                     UpdateSavedList();
+                                    DeleteFromBin();
                                 }
                                 else if (DeleteThisNote == false && ToTrash == true)
                                 {
@@ -286,7 +302,10 @@ namespace xnoter
                             else
                             {
                                 if (ConfigurationManager.AppSettings["pdel"].Equals("true"))
+                                {
                                     DeleteNote();
+                                    DeleteFromBin();
+                                }
 
                                 else
                                 {
@@ -307,6 +326,8 @@ namespace xnoter
                             {
                                 DeleteThisNote = false;
                                 DeleteNote();
+                                UpdateSavedList();
+                                DeleteFromBin();
                             }
                             else if (DeleteThisNote == false && ToTrash == true)
                             {
@@ -322,7 +343,10 @@ namespace xnoter
                         else
                         {
                             if (ConfigurationManager.AppSettings["pdel"].Equals("true"))
+                            {
                                 DeleteNote();
+                                DeleteFromBin();
+                            }
 
                             else
                             {
@@ -392,6 +416,9 @@ namespace xnoter
                                     }
                                 }
                             }
+                            reader.Close();
+                            cmd.Dispose();
+                            conn.Close();
                         }
                         catch { }
                     }
@@ -421,6 +448,7 @@ namespace xnoter
                                     DeleteThisNote = false;
                                     DeleteNote();
                                     UpdateSavedList();
+                                    DeleteFromBin();
                                 }
                                 else if (DeleteThisNote == false && ToTrash == true)
                                 {
@@ -437,7 +465,10 @@ namespace xnoter
                             else
                             {
                                 if (ConfigurationManager.AppSettings["pdel"].Equals("true"))
+                                {
                                     DeleteNote();
+                                    DeleteFromBin();
+                                }
 
                                 else
                                 {
@@ -457,6 +488,8 @@ namespace xnoter
                             {
                                 DeleteThisNote = false;
                                 DeleteNote();
+                                UpdateSavedList();
+                                DeleteFromBin();
                             }
                             else if (DeleteThisNote == false && ToTrash == true)
                             {
@@ -471,7 +504,10 @@ namespace xnoter
                         else
                         {
                             if (ConfigurationManager.AppSettings["pdel"].Equals("true"))
+                            {
                                 DeleteNote();
+                                DeleteFromBin();
+                            }
 
                             else
                             {

@@ -24,9 +24,8 @@ namespace xnoter
                 {
                     try
                     {
-                        // The connection is kept in a field and this handler never closes it. The
-                        // read handler below closes its own connection only after the reader loop
-                        // ends.
+                        // The connection is kept in a field. It is closed, with its reader and
+                        // command, only after the reader loop ends.
                         conn = new SQLiteConnection(db);
                         conn.Open();
                         cmd = conn.CreateCommand();
@@ -74,6 +73,9 @@ namespace xnoter
                                 }
                             }
                         }
+                        reader.Close();
+                        cmd.Dispose();
+                        conn.Close();
                     }
                     catch {
                     }
@@ -395,10 +397,9 @@ namespace xnoter
                                     if (reader["Bin"].ToString().Equals("1"))
                                     {
                                         new TypePass(this).ShowDialog();
-                                        // isPassCorrect is not reset here. After one correct
-                                        // password, later protected notes opened through this menu
-                                        // skip the check until the double-click handler clears the
-                                        // flag.
+                                        // isPassCorrect is not reset here. TypePass sets it back to
+                                        // false when it opens, so each protected note still asks
+                                        // for the password.
                                         if (isPassCorrect)
                                         {
                                             Data data = new Data();
@@ -414,6 +415,8 @@ namespace xnoter
                                     }
                                 }
                             }
+                            reader.Close();
+                            cmd.Dispose();
                             // The close call is skipped when an exception occurs, because the
                             // catch below is empty.
                             conn.Close();
@@ -470,6 +473,8 @@ namespace xnoter
                                     }
                                 }
                             }
+                            reader.Close();
+                            cmd.Dispose();
                             conn.Close();
                         }
                         catch
@@ -522,6 +527,8 @@ namespace xnoter
                                     }
                                 }
                             }
+                            reader.Close();
+                            cmd.Dispose();
                             conn.Close();
                         }
                         catch
@@ -574,6 +581,8 @@ namespace xnoter
                                     }
                                 }
                             }
+                            reader.Close();
+                            cmd.Dispose();
                             conn.Close();
                         }
                         catch
@@ -626,6 +635,8 @@ namespace xnoter
                                     }
                                 }
                             }
+                            reader.Close();
+                            cmd.Dispose();
                             conn.Close();
                         }
                         catch
@@ -678,6 +689,8 @@ namespace xnoter
                                     }
                                 }
                             }
+                            reader.Close();
+                            cmd.Dispose();
                             conn.Close();
                         }
                         catch

@@ -843,6 +843,9 @@ namespace xnoter
                                     }
                                 }
                             }
+                            reader.Close();
+                            cmd.Dispose();
+                            conn.Close();
                         }
                         catch { }
                     }
@@ -870,13 +873,14 @@ namespace xnoter
                                 DeleteWarning dw = new DeleteWarning(this);
                                 dw.ShowDialog();
 
-                                // On this keyboard path a permanent delete calls DeleteNote
-                                // without DeleteFromBin, so any bin entry for the title stays.
+                                // As from the menu, a permanent delete removes the bin entry
+                                // for the title too.
                                 if (DeleteThisNote && ToTrash == false)
                                 {
                                     DeleteThisNote = false;
                                     DeleteNote();
                                     UpdateSavedList();
+                                    DeleteFromBin();
                                 }
                                 else if (DeleteThisNote == false && ToTrash)
                                 {
@@ -894,6 +898,7 @@ namespace xnoter
                                 if (ConfigurationManager.AppSettings["pdel"].Equals("true"))
                                 {
                                     DeleteNote();
+                                    DeleteFromBin();
                                 }
                                 else
                                 {
@@ -912,12 +917,14 @@ namespace xnoter
                             DeleteWarning dw = new DeleteWarning(this);
                             dw.ShowDialog();
 
-                            // Without password protection, the dialog's permanent choice here
-                            // calls only DeleteNote.
+                            // Without password protection, the dialog's permanent choice does
+                            // the same as from the menu.
                             if (DeleteThisNote && ToTrash == false)
                             {
                                 DeleteThisNote = false;
                                 DeleteNote();
+                                UpdateSavedList();
+                                DeleteFromBin();
                             }
                             else if (DeleteThisNote == false && ToTrash)
                             {
@@ -935,6 +942,7 @@ namespace xnoter
                             if (ConfigurationManager.AppSettings["pdel"].Equals("true"))
                             {
                                 DeleteNote();
+                                DeleteFromBin();
                             }
                             else
                             {

@@ -407,6 +407,9 @@ namespace xnoter
                                 }
                             }
                         }
+                        reader.Close();
+                        cmd.Dispose();
+                        conn.Close();
                     }
                     catch { }
 
@@ -466,6 +469,9 @@ namespace xnoter
                                 }
                             }
                         }
+                        reader.Close();
+                        cmd.Dispose();
+                        conn.Close();
                     }
                     catch { }
 
@@ -525,6 +531,9 @@ namespace xnoter
                                 }
                             }
                         }
+                        reader.Close();
+                        cmd.Dispose();
+                        conn.Close();
                     }
                     catch { }
 
@@ -584,6 +593,9 @@ namespace xnoter
                                 }
                             }
                         }
+                        reader.Close();
+                        cmd.Dispose();
+                        conn.Close();
                     }
                     catch { }
 
@@ -643,6 +655,9 @@ namespace xnoter
                                 }
                             }
                         }
+                        reader.Close();
+                        cmd.Dispose();
+                        conn.Close();
                     }
                     catch { }
 
@@ -704,6 +719,9 @@ namespace xnoter
                                     }
                                 }
                             }
+                            reader.Close();
+                            cmd.Dispose();
+                            conn.Close();
                         }
                         catch { }
 
@@ -737,6 +755,7 @@ namespace xnoter
                                     DeleteNote();
 
                                     UpdateSavedList();
+                                    DeleteFromBin();
                                 }
                                 else if ((!DeleteThisNote) && (ToTrash))
                                 {
@@ -755,6 +774,7 @@ namespace xnoter
                             else if (ConfigurationManager.AppSettings["pdel"].Equals("true"))
                             {
                                 DeleteNote();
+                                DeleteFromBin();
                             }
                             else
                             {
@@ -776,6 +796,8 @@ namespace xnoter
                         {
                             DeleteThisNote = false;
                             DeleteNote();
+                            UpdateSavedList();
+                            DeleteFromBin();
                         }
                         else if ((!DeleteThisNote) && (ToTrash))
                         {
@@ -794,6 +816,7 @@ namespace xnoter
                     else if (ConfigurationManager.AppSettings["pdel"].Equals("true"))
                     {
                         DeleteNote();
+                        DeleteFromBin();
                     }
                     else
                     {
@@ -863,6 +886,9 @@ namespace xnoter
                                     }
                                 }
                             }
+                            reader.Close();
+                            cmd.Dispose();
+                            conn.Close();
                         }
                         catch { }
 
@@ -896,6 +922,7 @@ namespace xnoter
                                     DeleteNote();
 
                                     UpdateSavedList();
+                                    DeleteFromBin();
                                 }
                                 else if ((!DeleteThisNote) && (ToTrash))
                                 {
@@ -914,6 +941,7 @@ namespace xnoter
                             else if (ConfigurationManager.AppSettings["pdel"].Equals("true"))
                             {
                                 DeleteNote();
+                                DeleteFromBin();
                             }
                             else
                             {
@@ -935,6 +963,8 @@ namespace xnoter
                         {
                             DeleteThisNote = false;
                             DeleteNote();
+                            UpdateSavedList();
+                            DeleteFromBin();
                         }
                         else if ((!DeleteThisNote) && (ToTrash))
                         {
@@ -953,6 +983,7 @@ namespace xnoter
                     else if (ConfigurationManager.AppSettings["pdel"].Equals("true"))
                     {
                         DeleteNote();
+                        DeleteFromBin();
                     }
                     else
                     {

@@ -538,6 +538,9 @@ namespace xnoter
                                     }
                                 }
                             }
+                            reader.Close();
+                            cmd.Dispose();
+                            conn.Close();
                         }
                         catch { }
                     }
@@ -786,6 +789,7 @@ namespace xnoter
 
         private string GetNoteText(string title)
         {
+            returnedText = null;
             try
             {
                 conn = new System.Data.SQLite.SQLiteConnection(db);
@@ -813,8 +817,8 @@ namespace xnoter
             }
             catch { }
 
-            // returnedText is a field. If no row matches or an error occurs, the text from an
-            // earlier call is returned.
+            // returnedText is a field, cleared first, so no row or an error gives null, never the
+            // text of an earlier call.
             return returnedText;
         }
 

@@ -231,8 +231,10 @@ namespace xnoter
                     // cerrar conexión
                     conn.Close();
                 }
-                catch
+                catch (Exception ex)
                 {
+                    // The note is saved, but without this row it has no protection flag.
+                    MessageBox.Show(ex.Message, "Xnoter", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             else
@@ -252,8 +254,10 @@ namespace xnoter
                     // cerrar conexión
                     conn.Close();
                 }
-                catch
+                catch (Exception ex)
                 {
+                    // The note is saved, but without this row it has no protection flag.
+                    MessageBox.Show(ex.Message, "Xnoter", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }
@@ -603,8 +607,8 @@ namespace xnoter
             try
             {
                 redoList.Add(txtNote.Text);
-                // The last undo entry is always the current text, because both TextChanged
-                // handlers append to undoList. The entry before it is the state to go back to.
+                // The last undo entry is always the current text, because txtNote_TextChanged
+                // appends to undoList. The entry before it is the state to go back to.
                 // With fewer than two entries the index is out of range, and the catch turns the
                 // click into a no-op.
                 txtNote.Text = (string)undoList[undoList.Count - 2];
@@ -727,7 +731,6 @@ namespace xnoter
         /// </summary>
         private void comboTitle_TextChanged(object sender, EventArgs e)
         {
-            undoList.Add(comboTitle.Text);
             // actualizar el título del formulario
             Text = Lang.NewNoteWindow + ": " + comboTitle.Text;
             // Builds the "remaining characters" counter from length − 25, then strips the leading

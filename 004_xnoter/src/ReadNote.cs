@@ -272,7 +272,7 @@ namespace xnoter
             catch { }
         }
 
-        private void SendToTrash()
+        private bool SendToTrash()
         {
             string notes = txtNote.Text;
             // This strips the localized label prefix plus the space LoadNote put after it, so only
@@ -308,6 +308,7 @@ namespace xnoter
                 section = "Hidden";
             }
 
+            bool sent = false;
             try
             {
                 conn = new SQLiteConnection(db);
@@ -322,6 +323,7 @@ namespace xnoter
                 // that LoadNote switches on.
                 cmd.Parameters.AddWithValue("@section", section);
                 cmd.ExecuteNonQuery();
+                sent = true;
                 conn.Close();
                 conn.Dispose();
             }
@@ -329,6 +331,7 @@ namespace xnoter
 
             // Reset so that a later call cannot reuse a stale section.
             section = "";
+            return sent;
         }
 
         private void LoadTheme()
@@ -691,6 +694,8 @@ namespace xnoter
             // the constructor. The history therefore holds the empty start, then the loaded text,
             // then one entry per change.
             undoList.Add(txtNote.Text);
+            // An edit that raises no KeyPress, such as the Delete key, must be saved too.
+            if (!txtNote.ReadOnly) isModified = true;
         }
 
         private void ReadNote_Load(object sender, EventArgs e)
@@ -1104,8 +1109,7 @@ namespace xnoter
             sp.SaveSettings("X", Location.X.ToString());
             sp.SaveSettings("Y", Location.Y.ToString());
 
-            // Text is saved only when an edit path set isModified. Changes made some other way are
-            // not written.
+            // Text is saved only when an edit set isModified.
             if (isModified)
             {
                 UpdateNote();
@@ -1130,8 +1134,6 @@ namespace xnoter
                 if (DeleteThisNote && !ToTrash)
                 {
                     DeleteThisNote = false;
-                    // The note row is removed first. SendToTrash then rebuilds the trash row from
-                    // what the window still shows, not from the database.
                     DeleteNote();
                     DeleteFromBin();
                     mainForm.ReadData();
@@ -1141,8 +1143,11 @@ namespace xnoter
                 else if (!DeleteThisNote && ToTrash)
                 {
                     ToTrash = false;
-                    DeleteNote();
-                    SendToTrash();
+                    // SendToTrash builds the trash row from what the window shows, not from the
+                    // database. The note is deleted only once that row is written, so a failed
+                    // move keeps it.
+                    if (SendToTrash())
+                        DeleteNote();
                     mainForm.ReadData();
                     mainForm.UpdateSavedList();
                     Close();
@@ -1158,14 +1163,16 @@ namespace xnoter
                 // chooses between removing the note permanently and moving it to trash.
                 if (ConfigurationManager.AppSettings["pdel"].Equals("true"))
                 {
-                    // In this branch the window stays open and the main list is not refreshed.
                     DeleteNote();
                     DeleteFromBin();
+                    mainForm.ReadData();
+                    mainForm.UpdateSavedList();
+                    Close();
                 }
                 else
                 {
-                    DeleteNote();
-                    SendToTrash();
+                    if (SendToTrash())
+                        DeleteNote();
                     mainForm.ReadData();
                     mainForm.UpdateSavedList();
                     Close();
@@ -1179,9 +1186,8 @@ namespace xnoter
             {
                 if (Clipboard.GetDataObject().GetDataPresent(DataFormats.UnicodeText) == true)
                 {
-                    // The clipboard text is appended at the end of the note, not at the caret, and
-                    // it replaces no selection.
-                    txtNote.AppendText(Clipboard.GetText());
+                    // The clipboard text goes in at the caret and replaces any selection.
+                    txtNote.SelectedText = Clipboard.GetText();
                     isModified = true;
 
                     if (!Text.Contains("*"))

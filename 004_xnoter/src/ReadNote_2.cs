@@ -357,7 +357,7 @@ namespace xnoter
         }
 
         // Send the note to trash
-        private void SendToTrash()
+        private bool SendToTrash()
         {
             string text = txtNote.Text;
             string created = labelDate.Text.Remove(0, Lang.labelDate.Length + 1);
@@ -379,6 +379,7 @@ namespace xnoter
                         else
                             if (labelSectionName.Text == Lang.ComboHidden)
                                 section = "Hidden";
+            bool sent = false;
             try
             {
                 // Create the connection object
@@ -397,6 +398,7 @@ namespace xnoter
                 cmd.Parameters.AddWithValue("@lastAccess", Encrypter.TripleDESEncrypt(accessed));
                 cmd.Parameters.AddWithValue("@section", section);
                 cmd.ExecuteNonQuery();
+                sent = true;
 
                 conn.Close();
                 conn.Dispose();
@@ -405,6 +407,7 @@ namespace xnoter
             {
             }
             section = "";
+            return sent;
         }
 
         // Load theme
@@ -814,6 +817,8 @@ namespace xnoter
         private void txtNote_TextChanged(object sender, EventArgs e)
         {
             undoList.Add(txtNote.Text);
+            // An edit that raises no KeyPress, such as the Delete key, must be saved too.
+            if (!txtNote.ReadOnly) isModified = true;
         }
 
         // When the form is closing. Will save if modified
@@ -1330,10 +1335,9 @@ namespace xnoter
                 {
                     ToTrash = false;
 
-                    DeleteNote();
-
-                    // Add to trash
-                    SendToTrash();
+                    // Add to trash, and delete the note only once it is there
+                    if (SendToTrash())
+                        DeleteNote();
 
                     // Readh the main table and refresh the notes list box
                     mainForm.ReadData();
@@ -1364,10 +1368,9 @@ namespace xnoter
                 }
                 else
                 {
-                    DeleteNote();
-
-                    // Add to trash
-                    SendToTrash();
+                    // Add to trash, and delete the note only once it is there
+                    if (SendToTrash())
+                        DeleteNote();
 
                     // Readh the main table and refresh the notes list box
                     mainForm.ReadData();
@@ -1383,7 +1386,7 @@ namespace xnoter
         {
             if (chkEditNote.Checked && txtNote.Focused && Clipboard.GetDataObject().GetDataPresent(DataFormats.UnicodeText))
             {
-                txtNote.AppendText(Clipboard.GetText());
+                txtNote.SelectedText = Clipboard.GetText();
 
                 isModified = true;
 

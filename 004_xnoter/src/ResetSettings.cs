@@ -33,8 +33,9 @@ namespace xnoter
             catch
             {
                 // Any database failure, including a missing or locked file, ends the whole reset
-                // here, so no registry value, setting or shortcut is touched in that case.
-                return;
+                // here, so no registry value, setting or shortcut is touched in that case. The
+                // caller is told, so it does not report a reset that never ran.
+                throw;
             }
             // clear registry records
             try

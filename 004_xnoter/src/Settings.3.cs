@@ -71,18 +71,22 @@ namespace xnoter
                     // chosen file's folder is what gets remembered, not the file.
                     string destinationFile = Application.StartupPath + "\\xnoter.db";
 
-                    // A failed copy is swallowed, so the notes below are reloaded from whatever
+                    // A failed copy is reported, the notes below are reloaded from whatever
                     // database is already in place and the remembered import folder stays
                     // unchanged.
                     try
                     {
+                        CheckNotSameFile(sourceFile, destinationFile);
                         File.Copy(sourceFile, destinationFile, true);
                         // Stripping the file name leaves the folder, e.g. "D:\\Backups\\xnoter.db"
                         // becomes "D:\\Backups"; the same folder is shown in the text box.
                         sp.SaveSettings("LstImp", sourceFile.Replace("\\xnoter.db", ""));
                         txtImport.Text = sourceFile.Replace("\\xnoter.db", "");
                     }
-                    catch {; }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message, "Xnoter", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
 
                     // Reloading the data, the label and the saved list in this order makes the
                     // main window reflect the database that was just copied in.
@@ -111,9 +115,18 @@ namespace xnoter
                     string sourceFile = Application.StartupPath + "\\xnoter.db";
                     string destinationFile = backupFolder + "\\xnoter.db";
 
-                    // Copy failures here are not caught, unlike import, so they propagate out of
-                    // the click handler.
-                    File.Copy(sourceFile, destinationFile, true);
+                    // A folder that cannot take the copy, such as the program's own, is reported
+                    // and nothing is remembered.
+                    try
+                    {
+                        CheckNotSameFile(sourceFile, destinationFile);
+                        File.Copy(sourceFile, destinationFile, true);
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message, "Xnoter", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
+                    }
                     sp.SaveSettings("LstExp", destinationFile.Replace("\\xnoter.db", ""));
                     txtExport.Text = destinationFile.Replace("\\xnoter.db", "");
 
@@ -143,7 +156,16 @@ namespace xnoter
                         string sourceFile = Application.StartupPath + "\\xnoter.db";
                         string destinationFile = fbd.SelectedPath + "\\xnoter.db";
 
-                        File.Copy(sourceFile, destinationFile, true);
+                        try
+                        {
+                            CheckNotSameFile(sourceFile, destinationFile);
+                            File.Copy(sourceFile, destinationFile, true);
+                        }
+                        catch (Exception ex)
+                        {
+                            MessageBox.Show(ex.Message, "Xnoter", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            return;
+                        }
                         sp.SaveSettings("LstExp", destinationFile.Replace("\\xnoter.db", ""));
                         txtExport.Text = destinationFile.Replace("\\xnoter.db", "");
                     }
@@ -154,6 +176,16 @@ namespace xnoter
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// Refuses a copy of the database onto itself, which File.Copy on Mono empties before it
+        /// fails. Either kind of separator may be in the paths.
+        /// </summary>
+        static void CheckNotSameFile(string sourceFile, string destinationFile)
+        {
+            if (string.Equals(Path.GetFullPath(sourceFile.Replace('\\', Path.DirectorySeparatorChar)), Path.GetFullPath(destinationFile.Replace('\\', Path.DirectorySeparatorChar)), StringComparison.OrdinalIgnoreCase))
+                throw new IOException("The database cannot be copied onto itself: " + sourceFile);
         }
 
         void btnOpenFolder_Click(object sender, EventArgs e)

@@ -518,7 +518,7 @@ namespace xnoter
                 foreach (Control c in main.Controls)
                 {
                     if (c is ListBox)
-                        c.Font = new Font(txtFont.Text, int.Parse(txtSize.Text), txtFont.Font.Style);
+                        c.Font = new Font(txtFont.Text, int.Parse(txtSize.Text), dialog.Font.Style);
                 }
             }
         }

@@ -57,9 +57,8 @@ namespace xnoter
             {
                 if (c is ListBox)
                 {
-                    // The style comes from the txtFont control's own font, not from txtStyle. Only
-                    // ListBox controls placed directly in main are updated, not nested ones.
-                    c.Font = new Font(txtFont.Text, int.Parse(txtSize.Text), txtFont.Font.Style);
+                    // Only ListBox controls placed directly in main are updated, not nested ones.
+                    c.Font = new Font(txtFont.Text, int.Parse(txtSize.Text), FontStyle.Regular);
                 }
             }
 

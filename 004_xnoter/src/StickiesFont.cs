@@ -208,6 +208,9 @@ namespace xnoter
         {
             // Every change saves all three keys, not just the one edited. The stored font, size
             // and style therefore always form one set that matches what the note shows.
+            // A font or size that is not selected yet, as when no saved value matched, leaves
+            // nothing to save or apply.
+            if (comboFonts.SelectedItem == null || comboFontSize.SelectedItem == null) return;
             if (comboFontStyle.SelectedIndex == 0)
             {
                 // Regular
@@ -246,6 +249,7 @@ namespace xnoter
         /// <param name="e">The <see cref="EventArgs"/> instance containing the event data.</param>
         private void comboFontSize_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (comboFonts.SelectedItem == null || comboFontSize.SelectedItem == null) return;
             if (comboFontStyle.SelectedIndex == 0)
             {
                 // Regular
@@ -284,6 +288,7 @@ namespace xnoter
         /// <param name="e">The <see cref="EventArgs"/> instance containing the event data.</param>
         private void comboFontStyle_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (comboFonts.SelectedItem == null || comboFontSize.SelectedItem == null) return;
             if (comboFontStyle.SelectedIndex == 0)
             {
                 // Regular

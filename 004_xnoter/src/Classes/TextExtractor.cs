@@ -25,8 +25,9 @@ namespace xnoter.Classes
                         // A fresh strategy per page, because a strategy keeps the text it has
                         // gathered and reusing it would repeat earlier pages.
                         ITextExtractionStrategy its = new SimpleTextExtractionStrategy();
+                        // The page text is appended as extracted, with no pass through the
+                        // system code page, which would turn other characters into "?".
                         String page = PdfTextExtractor.GetTextFromPage(reader, i, its);
-                        page = Encoding.UTF8.GetString(Encoding.Convert(Encoding.Default, Encoding.UTF8, Encoding.Default.GetBytes(page)));
                         buff.Append(page);
                     }
                     reader.Close();
@@ -43,10 +44,12 @@ namespace xnoter.Classes
             string txt = "";
             try
             {
-                FileStream fs = new System.IO.FileStream(file, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-                DocX doc = DocX.Load(fs);
-                txt = doc.Text;
-                doc.Dispose();
+                using (FileStream fs = new System.IO.FileStream(file, System.IO.FileMode.Open, System.IO.FileAccess.Read))
+                {
+                    DocX doc = DocX.Load(fs);
+                    txt = doc.Text;
+                    doc.Dispose();
+                }
             }
             catch { }
             return txt;
