@@ -74,18 +74,12 @@ namespace xnoter
                     // A failed copy is reported, the notes below are reloaded from whatever
                     // database is already in place and the remembered import folder stays
                     // unchanged.
-                    try
+                    if (CopyDatabase(sourceFile, destinationFile))
                     {
-                        CheckNotSameFile(sourceFile, destinationFile);
-                        File.Copy(sourceFile, destinationFile, true);
                         // Stripping the file name leaves the folder, e.g. "D:\\Backups\\xnoter.db"
                         // becomes "D:\\Backups"; the same folder is shown in the text box.
                         sp.SaveSettings("LstImp", sourceFile.Replace("\\xnoter.db", ""));
                         txtImport.Text = sourceFile.Replace("\\xnoter.db", "");
-                    }
-                    catch (Exception ex)
-                    {
-                        MessageBox.Show(ex.Message, "Xnoter", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
 
                     // Reloading the data, the label and the saved list in this order makes the
@@ -117,16 +111,8 @@ namespace xnoter
 
                     // A folder that cannot take the copy, such as the program's own, is reported
                     // and nothing is remembered.
-                    try
-                    {
-                        CheckNotSameFile(sourceFile, destinationFile);
-                        File.Copy(sourceFile, destinationFile, true);
-                    }
-                    catch (Exception ex)
-                    {
-                        MessageBox.Show(ex.Message, "Xnoter", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    if (!CopyDatabase(sourceFile, destinationFile))
                         return;
-                    }
                     sp.SaveSettings("LstExp", destinationFile.Replace("\\xnoter.db", ""));
                     txtExport.Text = destinationFile.Replace("\\xnoter.db", "");
 
@@ -156,16 +142,8 @@ namespace xnoter
                         string sourceFile = Application.StartupPath + "\\xnoter.db";
                         string destinationFile = fbd.SelectedPath + "\\xnoter.db";
 
-                        try
-                        {
-                            CheckNotSameFile(sourceFile, destinationFile);
-                            File.Copy(sourceFile, destinationFile, true);
-                        }
-                        catch (Exception ex)
-                        {
-                            MessageBox.Show(ex.Message, "Xnoter", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        if (!CopyDatabase(sourceFile, destinationFile))
                             return;
-                        }
                         sp.SaveSettings("LstExp", destinationFile.Replace("\\xnoter.db", ""));
                         txtExport.Text = destinationFile.Replace("\\xnoter.db", "");
                     }
@@ -179,13 +157,24 @@ namespace xnoter
         }
 
         /// <summary>
-        /// Refuses a copy of the database onto itself, which File.Copy on Mono empties before it
-        /// fails. Either kind of separator may be in the paths.
+        /// Copies the database for import or export and reports a failure. A copy onto itself,
+        /// which File.Copy on Mono empties before it fails, is refused. Either kind of separator
+        /// may be in the paths.
         /// </summary>
-        static void CheckNotSameFile(string sourceFile, string destinationFile)
+        static bool CopyDatabase(string sourceFile, string destinationFile)
         {
-            if (string.Equals(Path.GetFullPath(sourceFile.Replace('\\', Path.DirectorySeparatorChar)), Path.GetFullPath(destinationFile.Replace('\\', Path.DirectorySeparatorChar)), StringComparison.OrdinalIgnoreCase))
-                throw new IOException("The database cannot be copied onto itself: " + sourceFile);
+            try
+            {
+                if (string.Equals(Path.GetFullPath(sourceFile.Replace('\\', Path.DirectorySeparatorChar)), Path.GetFullPath(destinationFile.Replace('\\', Path.DirectorySeparatorChar)), StringComparison.OrdinalIgnoreCase))
+                    throw new IOException("The database cannot be copied onto itself: " + sourceFile);
+                File.Copy(sourceFile, destinationFile, true);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Xnoter", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
         }
 
         void btnOpenFolder_Click(object sender, EventArgs e)
