@@ -1,5 +1,5 @@
 // Stand-in for Windows Script Host's WshShell COM class (IWshRuntimeLibrary), which does not exist
-// outside Windows. It is compiled into 002_App, beside the IWshShortcut interface it hands out.
+// outside Windows. It is compiled into App, beside the IWshShortcut interface it hands out.
 // A shortcut is saved as a small text file at the given path, holding its target, working folder,
 // description and icon.
 using System.IO;

@@ -1,6 +1,6 @@
 /*
  * Stand-in for kernel32's GetPrivateProfileStringW and WritePrivateProfileStringW, which Mono
- * lacks. 001_AppConfiguration imports them from "kernel32" with CharSet.Unicode, so the strings
+ * lacks. AppConfiguration imports them from "kernel32" with CharSet.Unicode, so the strings
  * arrive as UTF-16; AppConfiguration.dll.config maps "kernel32" to this library. The file is
  * read and written as UTF-8.
  *
