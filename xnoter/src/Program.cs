@@ -43,7 +43,7 @@ namespace xnoter
                         // throws and the catch exits with no form shown.
                         key = key.OpenSubKey(@"Control Panel\Desktop");
                         // With no AuthSource value, Main opens directly.
-                        bool isAuth = ((System.Collections.Generic.IEnumerable<string>)key.GetValueNames()).Contains("AuthSource");
+                        bool isAuth = key.GetValueNames().Contains("AuthSource");
 
                         if (!isAuth)
                         {
@@ -84,7 +84,7 @@ namespace xnoter
                         Microsoft.Win32.RegistryKey key;
                         key = Microsoft.Win32.Registry.CurrentUser;
                         key = key.OpenSubKey(@"Control Panel\Desktop");
-                        bool isAuth = ((System.Collections.Generic.IEnumerable<string>)key.GetValueNames()).Contains("AuthSource");
+                        bool isAuth = key.GetValueNames().Contains("AuthSource");
 
                         if (!isAuth)
                         {
