@@ -3,7 +3,6 @@ using System.Runtime.CompilerServices;
 
 using IWshRuntimeLibrary;
 using System.IO;
-using Microsoft.CSharp.RuntimeBinder;
 
 namespace App.Helper
 {
@@ -21,10 +20,8 @@ namespace App.Helper
 				WshShell shell = new WshShell();
 
 				string startupFolder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Startup);
-				// The returned object is late-bound, so the cast on the next line is checked at
-				// run time and a mismatch throws into the empty catch.
-				dynamic dShell = shell.CreateShortcut(startupFolder + "\\" + appName + ".lnk");
-				IWshShortcut shortcut = (IWshShortcut)dShell;
+				// The cast is checked at run time, and a mismatch throws into the empty catch.
+				IWshShortcut shortcut = (IWshShortcut)shell.CreateShortcut(startupFolder + "\\" + appName + ".lnk");
 
 				shortcut.TargetPath = executablePath;
 				shortcut.WorkingDirectory = appStartUpPath;
@@ -45,10 +42,8 @@ namespace App.Helper
 				// Create A Windows Script Host Shell Object
 				WshShell shell = new WshShell();
 
-				// Despite the variable name this is the desktop folder, not the startup folder.
-				string startupFolder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Desktop);
-				dynamic dShell = shell.CreateShortcut(startupFolder + "\\" + appName + ".lnk");
-				IWshShortcut shortcut = (IWshShortcut)dShell;
+				string desktopFolder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Desktop);
+				IWshShortcut shortcut = (IWshShortcut)shell.CreateShortcut(desktopFolder + "\\" + appName + ".lnk");
 
 				shortcut.TargetPath = executablePath;
 				shortcut.WorkingDirectory = appStartUpPath;
@@ -77,8 +72,8 @@ namespace App.Helper
 
 		public static void RemoveDesktopShortcut(string shortcutName)
 		{
-			string startUpFolder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Desktop);
-			string linkpath = startUpFolder + "\\" + shortcutName + ".lnk";
+			string desktopFolder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Desktop);
+			string linkpath = desktopFolder + "\\" + shortcutName + ".lnk";
 
 			try
 			{
