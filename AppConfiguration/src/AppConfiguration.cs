@@ -23,7 +23,7 @@ namespace App.Configuration
                                                         ,string filepath);
         #endregion
 
-        private static string exe = Assembly.GetExecutingAssembly().GetName().Name;
+        private static string assemblyName = Assembly.GetExecutingAssembly().GetName().Name;
 
         /// <summary>
         /// Read a record from a 'section' in a file <br/>
@@ -32,7 +32,7 @@ namespace App.Configuration
         public static string Read(string path, string key, string section = null)
         {
             var retVal = new StringBuilder(255);
-            GetPrivateProfileString(section ?? exe, key, "", retVal, 255, path);
+            GetPrivateProfileString(section ?? assemblyName, key, "", retVal, 255, path);
             return retVal.ToString();
         }
 
@@ -42,7 +42,7 @@ namespace App.Configuration
         /// </summary>
         public static void Write(string path, string key, string value, string section = null)
         {
-             WritePrivateProfileString(section??exe, key, value, path);
+             WritePrivateProfileString(section??assemblyName, key, value, path);
         }
     }
 }
