@@ -191,7 +191,7 @@ namespace xnoter
                 // The lists and the count label are refreshed after every Delete press, including
                 // a cancelled or refused one.
                 ReadData();
-                SetLabel1Text();
+                SetLabelHintText();
             }
             else if(e.KeyCode == Keys.Escape)
             {
@@ -359,7 +359,7 @@ namespace xnoter
                     }
                     // The refresh runs whatever the outcome of the dialogs.
                     ReadData();
-                    SetLabel1Text();
+                    SetLabelHintText();
                 }
                 else if(e.KeyCode == Keys.Escape)
                 {
@@ -520,7 +520,7 @@ namespace xnoter
                     ReadData();
                     // Here the saved list is refreshed after ReadData for every Delete outcome.
                     UpdateSavedList();
-                    SetLabel1Text();
+                    SetLabelHintText();
                 }
                 else if(e.KeyCode == Keys.Escape)
                 {
@@ -668,7 +668,7 @@ namespace xnoter
                         ExportNote();
 
                     // The label is refreshed whether or not the export was allowed.
-                    SetLabel1Text();
+                    SetLabelHintText();
                 }
             }
 
@@ -688,7 +688,7 @@ namespace xnoter
                     }
                     else
                         ExportNote();
-                    SetLabel1Text();
+                    SetLabelHintText();
                 }
             }
 
@@ -708,7 +708,7 @@ namespace xnoter
                     }
                     else
                         ExportNote();
-                    SetLabel1Text();
+                    SetLabelHintText();
                 }
                     }
 
@@ -728,7 +728,7 @@ namespace xnoter
                     }
                     else
                         ExportNote();
-                    SetLabel1Text();
+                    SetLabelHintText();
                 }
             }
 
@@ -748,7 +748,7 @@ namespace xnoter
                     }
                     else
                         ExportNote();
-                    SetLabel1Text();
+                    SetLabelHintText();
                 }
             }
 
@@ -769,7 +769,7 @@ namespace xnoter
                     }
                     else
                         ExportNote();
-                    SetLabel1Text();
+                    SetLabelHintText();
                 }
             }
         }
@@ -809,7 +809,7 @@ namespace xnoter
                 }
                 // Refresh order: list data first, then the counts label, then the saved list.
                 ReadData();
-                SetLabel1Text();
+                SetLabelHintText();
                 UpdateSavedList();
             }
 
@@ -822,7 +822,7 @@ namespace xnoter
                 {
                     UnhideNote();
                     ReadData();
-                    SetLabel1Text();
+                    SetLabelHintText();
                     UpdateSavedList();
                 }
             }

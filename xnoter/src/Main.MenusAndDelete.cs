@@ -82,7 +82,7 @@ namespace xnoter
             // form always reloads settings and data after this menu item.
             UpdateSettings();
             ReadData();
-            SetLabel1Text();
+            SetLabelHintText();
             UpdateSavedList();
         }
         /// <summary>
@@ -108,7 +108,7 @@ namespace xnoter
             nn.Show();
         }
         /// <summary>
-        /// The hint is set to the help text while About is shown. SetLabel1Text runs after that
+        /// The hint is set to the help text while About is shown. SetLabelHintText runs after that
         /// modal dialog closes.
         /// </summary>
         void aboutXnoterToolStripMenuItem_Click(object sender, EventArgs e)
@@ -132,7 +132,7 @@ namespace xnoter
             About abt = new About();
             abt.ShowDialog();
 
-            SetLabel1Text();
+            SetLabelHintText();
         }
         /// <summary>
         /// Feedback opens as a modal dialog after every list selection is cleared, and this handler
@@ -268,11 +268,11 @@ namespace xnoter
                         }
                     }
 
-                    // ReadData and SetLabel1Text run after every attempt on a selected note,
+                    // ReadData and SetLabelHintText run after every attempt on a selected note,
                     // including a refused password or a cancel, so the lists and label are
                     // reloaded each time.
                     ReadData();
-                    SetLabel1Text();
+                    SetLabelHintText();
                 }
             }
             else if (favoritesList.Visible)
@@ -371,7 +371,7 @@ namespace xnoter
                     }
 
                     ReadData();
-                    SetLabel1Text();
+                    SetLabelHintText();
                 }
             }
             else if (personalList.Visible)
@@ -470,7 +470,7 @@ namespace xnoter
                     }
 
                     ReadData();
-                    SetLabel1Text();
+                    SetLabelHintText();
                 }
             }
             else if (projectsList.Visible)
@@ -569,7 +569,7 @@ namespace xnoter
                     }
 
                     ReadData();
-                    SetLabel1Text();
+                    SetLabelHintText();
                 }
             }
             else if (workList.Visible)
@@ -668,7 +668,7 @@ namespace xnoter
                     }
 
                     ReadData();
-                    SetLabel1Text();
+                    SetLabelHintText();
                 }
             }
             else if (hiddenList.Visible)
@@ -767,7 +767,7 @@ namespace xnoter
                     }
 
                     ReadData();
-                    SetLabel1Text();
+                    SetLabelHintText();
                 }
             }
         }
@@ -955,7 +955,7 @@ namespace xnoter
                     }
 
                     ReadData();
-                    SetLabel1Text();
+                    SetLabelHintText();
                 }
                 else if (e.KeyCode == Keys.Escape)
                 {

@@ -22,14 +22,14 @@ namespace xnoter
         {
             labelHint.Text = Lang.importHint;
             ImportFile();
-            SetLabel1Text();
+            SetLabelHintText();
         }
 
         private void importToolStripMenuItem1_Click(object sender, EventArgs e)
         {
             labelHint.Text = Lang.importHint;
             ImportFile();
-            SetLabel1Text();
+            SetLabelHintText();
         }
 
         private void importToolStripMenuItem_Click(object sender, EventArgs e)
@@ -148,7 +148,7 @@ namespace xnoter
 
             ReadData();
 
-            SetLabel1Text();
+            SetLabelHintText();
         }
 
         private void favoritesToolStripMenuItem_Click(object sender, EventArgs e)
@@ -181,7 +181,7 @@ namespace xnoter
 
             ReadData();
 
-            SetLabel1Text();
+            SetLabelHintText();
         }
 
         private void personalToolStripMenuItem_Click(object sender, EventArgs e)
@@ -214,7 +214,7 @@ namespace xnoter
 
             ReadData();
 
-            SetLabel1Text();
+            SetLabelHintText();
         }
 
         private void projectsToolStripMenuItem_Click(object sender, EventArgs e)
@@ -247,7 +247,7 @@ namespace xnoter
 
             ReadData();
 
-            SetLabel1Text();
+            SetLabelHintText();
         }
 
         private void workToolStripMenuItem_Click(object sender, EventArgs e)
@@ -280,7 +280,7 @@ namespace xnoter
 
             ReadData();
 
-            SetLabel1Text();
+            SetLabelHintText();
         }
 
         private void hiddenToolStripMenuItem_Click(object sender, EventArgs e)
@@ -329,7 +329,7 @@ namespace xnoter
 
                             ReadData();
 
-                            SetLabel1Text();
+                            SetLabelHintText();
                         }
                     }
                     registryKey.Close();
@@ -829,7 +829,7 @@ namespace xnoter
 
                     ReadData();
 
-                    SetLabel1Text();
+                    SetLabelHintText();
                 }
                 else if (e.KeyCode == Keys.Escape)
                 {
@@ -996,7 +996,7 @@ namespace xnoter
 
                     ReadData();
 
-                    SetLabel1Text();
+                    SetLabelHintText();
                 }
                 else if (e.KeyCode == Keys.Escape)
                 {

@@ -534,7 +534,7 @@ namespace xnoter
         /// first visible one counts. Zero items shows the no-notes text, one item uses the singular
         /// word and more uses the plural, each followed by the section name in brackets.
         /// </summary>
-        public void SetLabel1Text()
+        public void SetLabelHintText()
         {
             if (allNotesList.Visible)
             {

@@ -359,7 +359,7 @@ namespace xnoter {
                     }
                     // This runs after every share attempt on a list that has a selection. That
                     // includes attempts where the password check refused or no dialog was shown.
-                    SetLabel1Text();
+                    SetLabelHintText();
                     return;
                 }
             }
@@ -615,7 +615,7 @@ namespace xnoter {
                         }
                     }
                     // Runs whether or not the share went ahead.
-                    SetLabel1Text();
+                    SetLabelHintText();
                     return;
                 }
             }
@@ -866,7 +866,7 @@ namespace xnoter {
                         }
                     }
                     // Runs after the attempt, shared or not.
-                    SetLabel1Text();
+                    SetLabelHintText();
                     return;
                 }
             }
@@ -1115,7 +1115,7 @@ namespace xnoter {
                         }
                     }                    
                     // Runs after the attempt, shared or not.
-                    SetLabel1Text();
+                    SetLabelHintText();
                     return;
                 }
             }
@@ -1363,7 +1363,7 @@ namespace xnoter {
                         }
                     }
                     // Runs after the attempt, shared or not.
-                    SetLabel1Text();
+                    SetLabelHintText();
                     return;
                 }
             }
@@ -1613,7 +1613,7 @@ namespace xnoter {
                         }                        
                     }
                     // Runs after the attempt, shared or not. Nothing follows it in this branch.
-                    SetLabel1Text();
+                    SetLabelHintText();
                 }
             }
         }

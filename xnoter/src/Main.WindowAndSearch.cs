@@ -308,7 +308,7 @@ namespace xnoter
 
         /// <summary>
         /// The steps run in order. DetectRunningInstance comes first so a second copy can stop
-        /// before doing work. ReadData fills the lists before SetLabel1Text and UpdateSavedList use
+        /// before doing work. ReadData fills the lists before SetLabelHintText and UpdateSavedList use
         /// them. Positioning comes after the settings load.
         /// </summary>
         private void Form1_Load(object sender, EventArgs e)
@@ -319,7 +319,7 @@ namespace xnoter
             LoadSettings();
             SetAppLanguage();
             ReadData();
-            SetLabel1Text();
+            SetLabelHintText();
             UpdateSavedList();
             LocateFormRight();
             DisplayGreeting();
@@ -779,7 +779,7 @@ namespace xnoter
                         // Clearing the search reloads all lists from storage rather than from
                         // listFind.
                         ReadData();
-                        SetLabel1Text();
+                        SetLabelHintText();
                     }
                 }
                 catch { }
@@ -808,7 +808,7 @@ namespace xnoter
                     else if (txtFind.Text == "")
                     {
                         ReadData();
-                        SetLabel1Text();
+                        SetLabelHintText();
                     }
                 }
                 catch { }
@@ -837,7 +837,7 @@ namespace xnoter
                     else if (txtFind.Text == "")
                     {
                         ReadData();
-                        SetLabel1Text();
+                        SetLabelHintText();
                     }
                 }
                 catch { }
@@ -866,7 +866,7 @@ namespace xnoter
                     else if (txtFind.Text == "")
                     {
                         ReadData();
-                        SetLabel1Text();
+                        SetLabelHintText();
                     }
                 }
                 catch { }
@@ -895,7 +895,7 @@ namespace xnoter
                     else if (txtFind.Text == "")
                     {
                         ReadData();
-                        SetLabel1Text();
+                        SetLabelHintText();
                     }
                 }
                 catch { }
@@ -924,7 +924,7 @@ namespace xnoter
                     else if (txtFind.Text == "")
                     {
                         ReadData();
-                        SetLabel1Text();
+                        SetLabelHintText();
                     }
                 }
                 catch { }

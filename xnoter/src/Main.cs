@@ -366,7 +366,7 @@ namespace xnoter
                 hiddenList.Visible = false;
                 workList.Visible = false;
                 allNotesList.Focus();
-                SetLabel1Text();
+                SetLabelHintText();
             }
             else if (selected == "1")
             {
@@ -385,7 +385,7 @@ namespace xnoter
                 workList.Visible = false;
                 hiddenList.Visible = false;
                 favoritesList.Focus();
-                SetLabel1Text();
+                SetLabelHintText();
             }
             else if (selected == "2")
             {
@@ -404,7 +404,7 @@ namespace xnoter
                 workList.Visible = false;
                 hiddenList.Visible = false;
                 personalList.Focus();
-                SetLabel1Text();
+                SetLabelHintText();
             }
             else if (selected == "3")
             {
@@ -423,7 +423,7 @@ namespace xnoter
                 workList.Visible = false;
                 hiddenList.Visible = false;
                 projectsList.Focus();
-                SetLabel1Text();
+                SetLabelHintText();
             }
             else if (selected == "4")
             {
@@ -442,7 +442,7 @@ namespace xnoter
                 workList.Visible = true;
                 hiddenList.Visible = false;
                 workList.Focus();
-                SetLabel1Text();
+                SetLabelHintText();
             }
         }
 
@@ -783,7 +783,7 @@ namespace xnoter
             // The lists, the label and the saved-notes menu are refreshed so the new note shows up
             // everywhere.
             ReadData();
-            SetLabel1Text();
+            SetLabelHintText();
             UpdateSavedList();
         }
 

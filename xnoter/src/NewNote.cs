@@ -159,7 +159,7 @@ namespace xnoter
                     SaveToRecent();
                     GetRecentNotes();
                     fmain.ReadData();
-                    fmain.SetLabel1Text();
+                    fmain.SetLabelHintText();
                     fmain.UpdateSavedList();
                     // Closes last, after the main window has re-read the data, so the list is
                     // refreshed before this form goes away.
@@ -183,7 +183,7 @@ namespace xnoter
                     txtNote.Text = Lang.txtNoteHint;
                     if (comboTitle.CanFocus) comboTitle.Focus();
                     fmain.ReadData();
-                    fmain.SetLabel1Text();
+                    fmain.SetLabelHintText();
                     fmain.UpdateSavedList();
                 }
             }

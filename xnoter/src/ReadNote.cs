@@ -952,7 +952,7 @@ namespace xnoter
             // This refreshes the main window held in mainForm.
             var m = mainForm;
             m.ReadData();
-            m.SetLabel1Text();
+            m.SetLabelHintText();
             labelSectionName.Text = Lang.ComboFavorites;
             pictHidden.Visible = false;
             pictFavorites.Visible = true;
@@ -977,7 +977,7 @@ namespace xnoter
 
             var m = mainForm;
             m.ReadData();
-            m.SetLabel1Text();
+            m.SetLabelHintText();
             labelSectionName.Text = Lang.ComboPersonal;
             pictHidden.Visible = false;
             pictFavorites.Visible = false;
@@ -1002,7 +1002,7 @@ namespace xnoter
 
             var m = mainForm;
             m.ReadData();
-            m.SetLabel1Text();
+            m.SetLabelHintText();
             labelSectionName.Text = Lang.ComboProjects;
             pictHidden.Visible = false;
             pictFavorites.Visible = false;
@@ -1027,7 +1027,7 @@ namespace xnoter
 
             var m = mainForm;
             m.ReadData();
-            m.SetLabel1Text();
+            m.SetLabelHintText();
             labelSectionName.Text = Lang.ComboWork;
             pictHidden.Visible = false;
             pictFavorites.Visible = false;

@@ -1108,7 +1108,7 @@ namespace xnoter
             // Readeharse the main table and refresh the notes list box
             Main f2 = mainForm;
             f2.ReadData();
-            f2.SetLabel1Text();
+            f2.SetLabelHintText();
 
             labelSectionName.Text = Lang.ComboFavorites;
             pictHidden.Visible = false;
@@ -1145,7 +1145,7 @@ namespace xnoter
             // Readeharse the main table and refresh the notes list box
             Main f2 = mainForm;
             f2.ReadData();
-            f2.SetLabel1Text();
+            f2.SetLabelHintText();
 
             labelSectionName.Text = Lang.ComboPersonal;
             pictHidden.Visible = false;
@@ -1182,7 +1182,7 @@ namespace xnoter
             // Readeharse the main table and refresh the notes list box
             Main f2 = mainForm;
             f2.ReadData();
-            f2.SetLabel1Text();
+            f2.SetLabelHintText();
 
             labelSectionName.Text = Lang.ComboProjects;
             pictHidden.Visible = false;
@@ -1219,7 +1219,7 @@ namespace xnoter
             // Readeharse the main table and refresh the notes list box
             Main f2 = mainForm;
             f2.ReadData();
-            f2.SetLabel1Text();
+            f2.SetLabelHintText();
 
             labelSectionName.Text = Lang.ComboWork;
             pictHidden.Visible = false;

@@ -85,7 +85,7 @@ namespace xnoter
                     // Reloading the data, the label and the saved list in this order makes the
                     // main window reflect the database that was just copied in.
                     main.ReadData();
-                    main.SetLabel1Text();
+                    main.SetLabelHintText();
                     main.UpdateSavedList();                    
                 }
                 else  // Not verify

@@ -174,7 +174,7 @@ namespace xnoter
                           "delete from trash where rowid = @id;");
 
             main.ReadData();
-            main.SetLabel1Text();
+            main.SetLabelHintText();
             main.UpdateSavedList();
         }
 
