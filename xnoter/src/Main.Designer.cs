@@ -259,7 +259,7 @@ namespace xnoter
             this.exitApp.Size = new System.Drawing.Size(180, 22);
             this.exitApp.Text = "Exit";
             this.exitApp.Visible = false;
-            this.exitApp.Click += new System.EventHandler(this.exitToolStripMenuItem1_Click);
+            this.exitApp.Click += new System.EventHandler(this.exitApp_Click);
             // 
             // sectionsToolStripMenuItem
             // 
@@ -892,8 +892,8 @@ namespace xnoter
             this.Name = "Main";
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "Xnoter";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form1_FormClosing);
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Main_FormClosing);
+            this.Load += new System.EventHandler(this.Main_Load);
             this.mainMenu.ResumeLayout(false);
             this.mainMenu.PerformLayout();
             this.taskBarIconMenu.ResumeLayout(false);

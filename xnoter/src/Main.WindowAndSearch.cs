@@ -94,7 +94,7 @@ namespace xnoter
         /// close normally. Under "Minimize" = "1", closing hides the window to the tray. Otherwise
         /// it exits the process, and the "xt" setting decides whether ConfirmExit is shown first.
         /// </summary>
-        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        private void Main_FormClosing(object sender, FormClosingEventArgs e)
         {
             String path = Application.StartupPath + @"\reset.ini";
             if (Config.Read(path, "RESTART", "Config") == "0")
@@ -208,8 +208,8 @@ namespace xnoter
         }
 
         /// <summary>
-        /// Exit from the menu. It never saves the window position, unlike
-        /// exitToolStripMenuItem1_Click.
+        /// Exit from the tray menu. It never saves the window position, unlike
+        /// exitApp_Click.
         /// </summary>
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -311,7 +311,7 @@ namespace xnoter
         /// before doing work. ReadData fills the lists before SetLabelHintText and UpdateSavedList use
         /// them. Positioning comes after the settings load.
         /// </summary>
-        private void Form1_Load(object sender, EventArgs e)
+        private void Main_Load(object sender, EventArgs e)
         {
             DetectRunningInstance();
             LoadTheme();
@@ -335,10 +335,10 @@ namespace xnoter
         }
 
         /// <summary>
-        /// Exit from the tray menu. Like the close handler, it saves the position before exiting,
+        /// Exit from the File menu. Like the close handler, it saves the position before exiting,
         /// and only "xt" = "0" skips the confirmation.
         /// </summary>
-        private void exitToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void exitApp_Click(object sender, EventArgs e)
         {
             if (ConfigurationManager.AppSettings["xt"].Equals("1"))
             {
