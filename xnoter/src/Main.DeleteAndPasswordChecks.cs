@@ -122,9 +122,9 @@ namespace xnoter {
                     reader = cmd.ExecuteReader();
                     if (reader.HasRows) {
                         while (reader.Read()) {
-                            string item5 = reader["Bin"].ToString();
+                            string bin = reader["Bin"].ToString();
 
-                            if (item5 == "1") {
+                            if (bin == "1") {
                                 TypePassBeforeExport typePassBeforeExport = new TypePassBeforeExport(this);
                                 typePassBeforeExport.ShowDialog();
 
@@ -160,9 +160,9 @@ namespace xnoter {
                     reader = cmd.ExecuteReader();
                     if (reader.HasRows) {
                         while (reader.Read()) {
-                            string item7 = reader["Bin"].ToString();
+                            string bin = reader["Bin"].ToString();
 
-                            if (item7 == "1") {
+                            if (bin == "1") {
                                 TypePassBeforeExport typePassBeforeExport = new TypePassBeforeExport(this);
                                 typePassBeforeExport.ShowDialog();
 
@@ -198,9 +198,9 @@ namespace xnoter {
                     reader = cmd.ExecuteReader();
                     if (reader.HasRows) {
                         while (reader.Read()) {
-                            string item9 = reader["Bin"].ToString();
+                            string bin = reader["Bin"].ToString();
 
-                            if (item9 == "1") {
+                            if (bin == "1") {
                                 TypePassBeforeExport typePassBeforeExport = new TypePassBeforeExport(this);
                                 typePassBeforeExport.ShowDialog();
 
@@ -236,9 +236,9 @@ namespace xnoter {
                     reader = cmd.ExecuteReader();
                     if (reader.HasRows) {
                         while (reader.Read()) {
-                            string item11 = reader["Bin"].ToString();
+                            string bin = reader["Bin"].ToString();
 
-                            if (item11 == "1") {
+                            if (bin == "1") {
                                 TypePassBeforeExport typePassBeforeExport = new TypePassBeforeExport(this);
                                 typePassBeforeExport.ShowDialog();
 
@@ -274,9 +274,9 @@ namespace xnoter {
                     reader = cmd.ExecuteReader();
                     if (reader.HasRows) {
                         while (reader.Read()) {
-                            string item13 = reader["Bin"].ToString();
+                            string bin = reader["Bin"].ToString();
 
-                            if (item13 == "1") {
+                            if (bin == "1") {
                                 TypePassBeforeExport typePassBeforeExport = new TypePassBeforeExport(this);
                                 typePassBeforeExport.ShowDialog();
 
@@ -312,9 +312,9 @@ namespace xnoter {
                     reader = cmd.ExecuteReader();
                     if (reader.HasRows) {
                         while (reader.Read()) {
-                            string item15 = reader["Bin"].ToString();
+                            string bin = reader["Bin"].ToString();
 
-                            if (item15 == "1") {
+                            if (bin == "1") {
                                 TypePassBeforeExport typePassBeforeExport = new TypePassBeforeExport(this);
                                 typePassBeforeExport.ShowDialog();
 
@@ -353,9 +353,9 @@ namespace xnoter {
                     reader = cmd.ExecuteReader();
                     if (reader.HasRows) {
                         while (reader.Read()) {
-                            string item5 = reader["Bin"].ToString();
+                            string bin = reader["Bin"].ToString();
 
-                            if (item5 == "1") {
+                            if (bin == "1") {
                                 TypePassBeforeShare typePassBeforeShare = new TypePassBeforeShare(this);
                                 typePassBeforeShare.ShowDialog();
 
@@ -391,9 +391,9 @@ namespace xnoter {
                     reader = cmd.ExecuteReader();
                     if (reader.HasRows) {
                         while (reader.Read()) {
-                            string item7 = reader["Bin"].ToString();
+                            string bin = reader["Bin"].ToString();
 
-                            if (item7 == "1") {
+                            if (bin == "1") {
                                 TypePassBeforeShare typePassBeforeShare = new TypePassBeforeShare(this);
                                 typePassBeforeShare.ShowDialog();
 
@@ -429,9 +429,9 @@ namespace xnoter {
                     reader = cmd.ExecuteReader();
                     if (reader.HasRows) {
                         while (reader.Read()) {
-                            string item9 = reader["Bin"].ToString();
+                            string bin = reader["Bin"].ToString();
 
-                            if (item9 == "1") {
+                            if (bin == "1") {
                                 TypePassBeforeShare typePassBeforeShare = new TypePassBeforeShare(this);
                                 typePassBeforeShare.ShowDialog();
 
@@ -467,9 +467,9 @@ namespace xnoter {
                     reader = cmd.ExecuteReader();
                     if (reader.HasRows) {
                         while (reader.Read()) {
-                            string item11 = reader["Bin"].ToString();
+                            string bin = reader["Bin"].ToString();
 
-                            if (item11 == "1") {
+                            if (bin == "1") {
                                 TypePassBeforeShare typePassBeforeShare = new TypePassBeforeShare(this);
                                 typePassBeforeShare.ShowDialog();
 
@@ -505,9 +505,9 @@ namespace xnoter {
                     reader = cmd.ExecuteReader();
                     if (reader.HasRows) {
                         while (reader.Read()) {
-                            string item13 = reader["Bin"].ToString();
+                            string bin = reader["Bin"].ToString();
 
-                            if (item13 == "1") {
+                            if (bin == "1") {
                                 TypePassBeforeShare typePassBeforeShare = new TypePassBeforeShare(this);
                                 typePassBeforeShare.ShowDialog();
 
@@ -546,9 +546,9 @@ namespace xnoter {
                     reader = cmd.ExecuteReader();
                     if (reader.HasRows) {
                         while (reader.Read()) {
-                            string item5 = reader["Bin"].ToString();
+                            string bin = reader["Bin"].ToString();
 
-                            if (item5 == "1") {
+                            if (bin == "1") {
                                 TypePassBeforeEditTitle typePassBeforeEditTitle = new TypePassBeforeEditTitle(this);
                                 typePassBeforeEditTitle.ShowDialog();
 
@@ -584,9 +584,9 @@ namespace xnoter {
                     reader = cmd.ExecuteReader();
                     if (reader.HasRows) {
                         while (reader.Read()) {
-                            string item7 = reader["Bin"].ToString();
+                            string bin = reader["Bin"].ToString();
 
-                            if (item7 == "1") {
+                            if (bin == "1") {
                                 TypePassBeforeEditTitle typePassBeforeEditTitle = new TypePassBeforeEditTitle(this);
                                 typePassBeforeEditTitle.ShowDialog();
 
@@ -622,9 +622,9 @@ namespace xnoter {
                     reader = cmd.ExecuteReader();
                     if (reader.HasRows) {
                         while (reader.Read()) {
-                            string item9 = reader["Bin"].ToString();
+                            string bin = reader["Bin"].ToString();
 
-                            if (item9 == "1") {
+                            if (bin == "1") {
                                 TypePassBeforeEditTitle typePassBeforeEditTitle = new TypePassBeforeEditTitle(this);
                                 typePassBeforeEditTitle.ShowDialog();
 
@@ -660,9 +660,9 @@ namespace xnoter {
                     reader = cmd.ExecuteReader();
                     if (reader.HasRows) {
                         while (reader.Read()) {
-                            string item11 = reader["Bin"].ToString();
+                            string bin = reader["Bin"].ToString();
 
-                            if (item11 == "1") {
+                            if (bin == "1") {
                                 TypePassBeforeEditTitle typePassBeforeEditTitle = new TypePassBeforeEditTitle(this);
                                 typePassBeforeEditTitle.ShowDialog();
 
@@ -698,9 +698,9 @@ namespace xnoter {
                     reader = cmd.ExecuteReader();
                     if (reader.HasRows) {
                         while (reader.Read()) {
-                            string item13 = reader["Bin"].ToString();
+                            string bin = reader["Bin"].ToString();
 
-                            if (item13 == "1") {
+                            if (bin == "1") {
                                 TypePassBeforeEditTitle typePassBeforeEditTitle = new TypePassBeforeEditTitle(this);
                                 typePassBeforeEditTitle.ShowDialog();
 
@@ -736,9 +736,9 @@ namespace xnoter {
                     reader = cmd.ExecuteReader();
                     if (reader.HasRows) {
                         while (reader.Read()) {
-                            string item15 = reader["Bin"].ToString();
+                            string bin = reader["Bin"].ToString();
 
-                            if (item15 == "1") {
+                            if (bin == "1") {
                                 TypePassBeforeEditTitle typePassBeforeEditTitle = new TypePassBeforeEditTitle(this);
                                 typePassBeforeEditTitle.ShowDialog();
 

@@ -72,12 +72,12 @@ namespace xnoter
                             try
                             {
                                 // "0" undoes the "1" written when the note was marked secure.
-                                string text = "0";
+                                string bin = "0";
                                 this.conn = new SQLiteConnection(this.db);
                                 this.conn.Open();
                                 this.cmd = this.conn.CreateCommand();
                                 this.cmd.CommandText = "update bin set Bin = @bin where Title = @title";
-                                this.cmd.Parameters.AddWithValue("@bin", text);
+                                this.cmd.Parameters.AddWithValue("@bin", bin);
                                 this.cmd.Parameters.AddWithValue("@title", Encrypter.TripleDESEncrypt(allNotesList.SelectedItem.ToString()));
                                 this.cmd.ExecuteNonQuery();
                                 this.conn.Close();
@@ -100,12 +100,12 @@ namespace xnoter
                         secureNoteToolStripMenuItem.Checked = true;
                         try
                         {
-                            string bin2 = "1";
+                            string bin = "1";
                             this.conn = new SQLiteConnection(this.db);
                             this.conn.Open();
                             this.cmd = this.conn.CreateCommand();
                             this.cmd.CommandText = "update bin set Bin = @bin where Title = @title";
-                            this.cmd.Parameters.AddWithValue("@bin", bin2);
+                            this.cmd.Parameters.AddWithValue("@bin", bin);
                             this.cmd.Parameters.AddWithValue("@title", Encrypter.TripleDESEncrypt(favoritesList.SelectedItem.ToString()));
                             this.cmd.ExecuteNonQuery();
                             this.conn.Close();
@@ -117,20 +117,20 @@ namespace xnoter
                     }
                     else
                     {
-                        TypePassBeforeUnsecure typePassBeforeUnsecure2 = new TypePassBeforeUnsecure(this);
-                        typePassBeforeUnsecure2.ShowDialog();
+                        TypePassBeforeUnsecure typePassBeforeUnsecure = new TypePassBeforeUnsecure(this);
+                        typePassBeforeUnsecure.ShowDialog();
                         if (Unsecure)
                         {
                             Unsecure = false;
                             secureNoteToolStripMenuItem.Checked = false;
                             try
                             {
-                                string text2 = "0";
+                                string bin = "0";
                                 this.conn = new SQLiteConnection(this.db);
                                 this.conn.Open();
                                 this.cmd = this.conn.CreateCommand();
                                 this.cmd.CommandText = "update bin set Bin = @bin where Title = @title";
-                                this.cmd.Parameters.AddWithValue("@bin", text2);
+                                this.cmd.Parameters.AddWithValue("@bin", bin);
                                 this.cmd.Parameters.AddWithValue("@title", Encrypter.TripleDESEncrypt(favoritesList.SelectedItem.ToString()));
                                 this.cmd.ExecuteNonQuery();
                                 this.conn.Close();
@@ -153,12 +153,12 @@ namespace xnoter
                         secureNoteToolStripMenuItem.Checked = true;
                         try
                         {
-                            string bin3 = "1";
+                            string bin = "1";
                             this.conn = new SQLiteConnection(this.db);
                             this.conn.Open();
                             this.cmd = this.conn.CreateCommand();
                             this.cmd.CommandText = "update bin set Bin = @bin where Title = @title";
-                            this.cmd.Parameters.AddWithValue("@bin", bin3);
+                            this.cmd.Parameters.AddWithValue("@bin", bin);
                             this.cmd.Parameters.AddWithValue("@title", Encrypter.TripleDESEncrypt(personalList.SelectedItem.ToString()));
                             this.cmd.ExecuteNonQuery();
                             this.conn.Close();
@@ -170,20 +170,20 @@ namespace xnoter
                     }
                     else
                     {
-                        TypePassBeforeUnsecure typePassBeforeUnsecure3 = new TypePassBeforeUnsecure(this);
-                        typePassBeforeUnsecure3.ShowDialog();
+                        TypePassBeforeUnsecure typePassBeforeUnsecure = new TypePassBeforeUnsecure(this);
+                        typePassBeforeUnsecure.ShowDialog();
                         if (Unsecure)
                         {
                             Unsecure = false;
                             secureNoteToolStripMenuItem.Checked = false;
                             try
                             {
-                                string text3 = "0";
+                                string bin = "0";
                                 this.conn = new SQLiteConnection(this.db);
                                 this.conn.Open();
                                 this.cmd = this.conn.CreateCommand();
                                 this.cmd.CommandText = "update bin set Bin = @bin where Title = @title";
-                                this.cmd.Parameters.AddWithValue("@bin", text3);
+                                this.cmd.Parameters.AddWithValue("@bin", bin);
                                 this.cmd.Parameters.AddWithValue("@title", Encrypter.TripleDESEncrypt(personalList.SelectedItem.ToString()));
                                 this.cmd.ExecuteNonQuery();
                                 this.conn.Close();
@@ -206,12 +206,12 @@ namespace xnoter
                         secureNoteToolStripMenuItem.Checked = true;
                         try
                         {
-                            string bin4 = "1";
+                            string bin = "1";
                             this.conn = new SQLiteConnection(this.db);
                             this.conn.Open();
                             this.cmd = this.conn.CreateCommand();
                             this.cmd.CommandText = "update bin set Bin = @bin where Title = @title";
-                            this.cmd.Parameters.AddWithValue("@bin", bin4);
+                            this.cmd.Parameters.AddWithValue("@bin", bin);
                             this.cmd.Parameters.AddWithValue("@title", Encrypter.TripleDESEncrypt(projectsList.SelectedItem.ToString()));
                             this.cmd.ExecuteNonQuery();
                             this.conn.Close();
@@ -223,20 +223,20 @@ namespace xnoter
                     }
                     else
                     {
-                        TypePassBeforeUnsecure typePassBeforeUnsecure4 = new TypePassBeforeUnsecure(this);
-                        typePassBeforeUnsecure4.ShowDialog();
+                        TypePassBeforeUnsecure typePassBeforeUnsecure = new TypePassBeforeUnsecure(this);
+                        typePassBeforeUnsecure.ShowDialog();
                         if (Unsecure)
                         {
                             Unsecure = false;
                             secureNoteToolStripMenuItem.Checked = false;
                             try
                             {
-                                string text4 = "0";
+                                string bin = "0";
                                 this.conn = new SQLiteConnection(this.db);
                                 this.conn.Open();
                                 this.cmd = this.conn.CreateCommand();
                                 this.cmd.CommandText = "update bin set Bin = @bin where Title = @title";
-                                this.cmd.Parameters.AddWithValue("@bin", text4);
+                                this.cmd.Parameters.AddWithValue("@bin", bin);
                                 this.cmd.Parameters.AddWithValue("@title", Encrypter.TripleDESEncrypt(projectsList.SelectedItem.ToString()));
                                 this.cmd.ExecuteNonQuery();
                                 this.conn.Close();
@@ -259,12 +259,12 @@ namespace xnoter
                         secureNoteToolStripMenuItem.Checked = true;
                         try
                         {
-                            string bin5 = "1";
+                            string bin = "1";
                             this.conn = new SQLiteConnection(this.db);
                             this.conn.Open();
                             this.cmd = this.conn.CreateCommand();
                             this.cmd.CommandText = "update bin set Bin = @bin where Title = @title";
-                            this.cmd.Parameters.AddWithValue("@bin", bin5);
+                            this.cmd.Parameters.AddWithValue("@bin", bin);
                             this.cmd.Parameters.AddWithValue("@title", Encrypter.TripleDESEncrypt(workList.SelectedItem.ToString()));
                             this.cmd.ExecuteNonQuery();
                             this.conn.Close();
@@ -276,20 +276,20 @@ namespace xnoter
                     }
                     else
                     {
-                        TypePassBeforeUnsecure typePassBeforeUnsecure5 = new TypePassBeforeUnsecure(this);
-                        typePassBeforeUnsecure5.ShowDialog();
+                        TypePassBeforeUnsecure typePassBeforeUnsecure = new TypePassBeforeUnsecure(this);
+                        typePassBeforeUnsecure.ShowDialog();
                         if (Unsecure)
                         {
                             Unsecure = false;
                             secureNoteToolStripMenuItem.Checked = false;
                             try
                             {
-                                string text5 = "0";
+                                string bin = "0";
                                 this.conn = new SQLiteConnection(this.db);
                                 this.conn.Open();
                                 this.cmd = this.conn.CreateCommand();
                                 this.cmd.CommandText = "update bin set Bin = @bin where Title = @title";
-                                this.cmd.Parameters.AddWithValue("@bin", text5);
+                                this.cmd.Parameters.AddWithValue("@bin", bin);
                                 this.cmd.Parameters.AddWithValue("@title", Encrypter.TripleDESEncrypt(workList.SelectedItem.ToString()));
                                 this.cmd.ExecuteNonQuery();
                                 this.conn.Close();
@@ -309,12 +309,12 @@ namespace xnoter
                     secureNoteToolStripMenuItem.Checked = true;
                     try
                     {
-                        string bin6 = "1";
+                        string bin = "1";
                         this.conn = new SQLiteConnection(this.db);
                         this.conn.Open();
                         this.cmd = this.conn.CreateCommand();
                         this.cmd.CommandText = "update bin set Bin = @bin where Title = @title";
-                        this.cmd.Parameters.AddWithValue("@bin", bin6);
+                        this.cmd.Parameters.AddWithValue("@bin", bin);
                         this.cmd.Parameters.AddWithValue("@title", Encrypter.TripleDESEncrypt(hiddenList.SelectedItem.ToString()));
                         this.cmd.ExecuteNonQuery();
                         this.conn.Close();
@@ -328,20 +328,20 @@ namespace xnoter
                 {
                     // The hidden list uses the same password step as the other lists before a note
                     // is unmarked.
-                    TypePassBeforeUnsecure typePassBeforeUnsecure6 = new TypePassBeforeUnsecure(this);
-                    typePassBeforeUnsecure6.ShowDialog();
+                    TypePassBeforeUnsecure typePassBeforeUnsecure = new TypePassBeforeUnsecure(this);
+                    typePassBeforeUnsecure.ShowDialog();
                     if (Unsecure)
                     {
                         Unsecure = false;
                         secureNoteToolStripMenuItem.Checked = false;
                         try
                         {
-                            string text6 = "0";
+                            string bin = "0";
                             this.conn = new SQLiteConnection(this.db);
                             this.conn.Open();
                             this.cmd = this.conn.CreateCommand();
                             this.cmd.CommandText = "update bin set Bin = @bin where Title = @title";
-                            this.cmd.Parameters.AddWithValue("@bin", text6);
+                            this.cmd.Parameters.AddWithValue("@bin", bin);
                             this.cmd.Parameters.AddWithValue("@title", Encrypter.TripleDESEncrypt(hiddenList.SelectedItem.ToString()));
                             this.cmd.ExecuteNonQuery();
                             this.conn.Close();
@@ -391,12 +391,12 @@ namespace xnoter
                                 // EditNoteTitle is used as a value type here, starting from its
                                 // default, with only the title filled in. It carries the plain
                                 // shown title, not the encrypted form.
-                                EditNoteTitle parameters2 = default(EditNoteTitle);
-                                parameters2.title = allNotesList.SelectedItem.ToString();
+                                EditNoteTitle parameters = default(EditNoteTitle);
+                                parameters.title = allNotesList.SelectedItem.ToString();
                                 // ShowDialog blocks until the rename dialog closes, so ReadData
                                 // runs after any change has been saved and the lists show the new
                                 // title.
-                                new EditTitle(parameters2, this).ShowDialog();
+                                new EditTitle(parameters, this).ShowDialog();
                                 // ReadData runs even if the dialog was cancelled, so the lists are
                                 // reloaded either way.
                                 ReadData();
@@ -436,9 +436,9 @@ namespace xnoter
                             EditTitleAllowed = false;
                             try
                             {
-                                EditNoteTitle parameters6 = default(EditNoteTitle);
-                                parameters6.title = favoritesList.SelectedItem.ToString();
-                                new EditTitle(parameters6, this).ShowDialog();
+                                EditNoteTitle parameters = default(EditNoteTitle);
+                                parameters.title = favoritesList.SelectedItem.ToString();
+                                new EditTitle(parameters, this).ShowDialog();
                                 ReadData();
                             }
                             catch
@@ -450,9 +450,9 @@ namespace xnoter
                     {
                         try
                         {
-                            EditNoteTitle parameters5 = default(EditNoteTitle);
-                            parameters5.title = favoritesList.SelectedItem.ToString();
-                            new EditTitle(parameters5, this).ShowDialog();
+                            EditNoteTitle parameters = default(EditNoteTitle);
+                            parameters.title = favoritesList.SelectedItem.ToString();
+                            new EditTitle(parameters, this).ShowDialog();
                             ReadData();
                         }
                         catch
@@ -474,9 +474,9 @@ namespace xnoter
                             EditTitleAllowed = false;
                             try
                             {
-                                EditNoteTitle parameters8 = default(EditNoteTitle);
-                                parameters8.title = personalList.SelectedItem.ToString();
-                                new EditTitle(parameters8, this).ShowDialog();
+                                EditNoteTitle parameters = default(EditNoteTitle);
+                                parameters.title = personalList.SelectedItem.ToString();
+                                new EditTitle(parameters, this).ShowDialog();
                                 ReadData();
                             }
                             catch
@@ -488,9 +488,9 @@ namespace xnoter
                     {
                         try
                         {
-                            EditNoteTitle parameters9 = default(EditNoteTitle);
-                            parameters9.title = personalList.SelectedItem.ToString();
-                            new EditTitle(parameters9, this).ShowDialog();
+                            EditNoteTitle parameters = default(EditNoteTitle);
+                            parameters.title = personalList.SelectedItem.ToString();
+                            new EditTitle(parameters, this).ShowDialog();
                             ReadData();
                         }
                         catch
@@ -512,9 +512,9 @@ namespace xnoter
                             EditTitleAllowed = false;
                             try
                             {
-                                EditNoteTitle parameters11 = default(EditNoteTitle);
-                                parameters11.title = projectsList.SelectedItem.ToString();
-                                new EditTitle(parameters11, this).ShowDialog();
+                                EditNoteTitle parameters = default(EditNoteTitle);
+                                parameters.title = projectsList.SelectedItem.ToString();
+                                new EditTitle(parameters, this).ShowDialog();
                                 ReadData();
                             }
                             catch
@@ -526,9 +526,9 @@ namespace xnoter
                     {
                         try
                         {
-                            EditNoteTitle parameters12 = default(EditNoteTitle);
-                            parameters12.title = projectsList.SelectedItem.ToString();
-                            new EditTitle(parameters12, this).ShowDialog();
+                            EditNoteTitle parameters = default(EditNoteTitle);
+                            parameters.title = projectsList.SelectedItem.ToString();
+                            new EditTitle(parameters, this).ShowDialog();
                             ReadData();
                         }
                         catch
@@ -550,9 +550,9 @@ namespace xnoter
                             EditTitleAllowed = false;
                             try
                             {
-                                EditNoteTitle parameters14 = default(EditNoteTitle);
-                                parameters14.title = workList.SelectedItem.ToString();
-                                new EditTitle(parameters14, this).ShowDialog();
+                                EditNoteTitle parameters = default(EditNoteTitle);
+                                parameters.title = workList.SelectedItem.ToString();
+                                new EditTitle(parameters, this).ShowDialog();
                                 ReadData();
                             }
                             catch
@@ -564,9 +564,9 @@ namespace xnoter
                     {
                         try
                         {
-                            EditNoteTitle parameters15 = default(EditNoteTitle);
-                            parameters15.title = workList.SelectedItem.ToString();
-                            new EditTitle(parameters15, this).ShowDialog();
+                            EditNoteTitle parameters = default(EditNoteTitle);
+                            parameters.title = workList.SelectedItem.ToString();
+                            new EditTitle(parameters, this).ShowDialog();
                             ReadData();
                         }
                         catch
@@ -585,9 +585,9 @@ namespace xnoter
                         EditTitleAllowed = false;
                         try
                         {
-                            EditNoteTitle parameters17 = default(EditNoteTitle);
-                            parameters17.title = hiddenList.SelectedItem.ToString();
-                            new EditTitle(parameters17, this).ShowDialog();
+                            EditNoteTitle parameters = default(EditNoteTitle);
+                            parameters.title = hiddenList.SelectedItem.ToString();
+                            new EditTitle(parameters, this).ShowDialog();
                             ReadData();
                         }
                         catch
@@ -599,9 +599,9 @@ namespace xnoter
                 {
                     try
                     {
-                        EditNoteTitle parameters18 = default(EditNoteTitle);
-                        parameters18.title = hiddenList.SelectedItem.ToString();
-                        new EditTitle(parameters18, this).ShowDialog();
+                        EditNoteTitle parameters = default(EditNoteTitle);
+                        parameters.title = hiddenList.SelectedItem.ToString();
+                        new EditTitle(parameters, this).ShowDialog();
                         ReadData();
                     }
                     catch
