@@ -694,30 +694,28 @@ namespace xnoter
                     // or sticky-only mode, ImportToSection_Form2 is used instead.
                     if (this.Visible)
                     {
-                        ImportData id;
+                        ImportData importData;
                         // The file name without its extension becomes the note title, so
                         // "plan.pdf" is imported as "plan".
-                        id.importTitle = Path.GetFileNameWithoutExtension(ofd.FileName);
-                        id.importNote = TextExtractor.ReadPDF(ofd.FileName);
+                        importData.importTitle = Path.GetFileNameWithoutExtension(ofd.FileName);
+                        importData.importNote = TextExtractor.ReadPDF(ofd.FileName);
 
                         // The note date is the file's creation time on disk, not the time of
                         // import.
-                        DateTime dt = File.GetCreationTime(ofd.FileName);
-                        id.importDate = dt.ToString();
+                        importData.importDate = File.GetCreationTime(ofd.FileName).ToString();
 
-                        ImportToSection dialog = new ImportToSection(id, this);
+                        ImportToSection dialog = new ImportToSection(importData, this);
                         dialog.ShowDialog();
                     }
                     else
                     {
-                        ImportData id2;
-                        id2.importTitle = Path.GetFileNameWithoutExtension(ofd.FileName);
-                        id2.importNote = TextExtractor.ReadPDF(ofd.FileName);
+                        ImportData importData;
+                        importData.importTitle = Path.GetFileNameWithoutExtension(ofd.FileName);
+                        importData.importNote = TextExtractor.ReadPDF(ofd.FileName);
 
-                        DateTime dt = File.GetCreationTime(ofd.FileName);
-                        id2.importDate = dt.ToString();
+                        importData.importDate = File.GetCreationTime(ofd.FileName).ToString();
 
-                        ImportToSection_Form2 dialog = new ImportToSection_Form2(id2, this);
+                        ImportToSection_Form2 dialog = new ImportToSection_Form2(importData, this);
                         dialog.ShowDialog();
                     }
                 }
@@ -725,26 +723,24 @@ namespace xnoter
                 {
                     if (this.Visible)
                     {
-                        ImportData id;
-                        id.importTitle = Path.GetFileNameWithoutExtension(ofd.FileName);
-                        id.importNote = TextExtractor.ReadDOCX(ofd.FileName);
+                        ImportData importData;
+                        importData.importTitle = Path.GetFileNameWithoutExtension(ofd.FileName);
+                        importData.importNote = TextExtractor.ReadDOCX(ofd.FileName);
 
-                        DateTime dt = File.GetCreationTime(ofd.FileName);
-                        id.importDate = dt.ToString();
+                        importData.importDate = File.GetCreationTime(ofd.FileName).ToString();
 
-                        ImportToSection dialog = new ImportToSection(id, this);
+                        ImportToSection dialog = new ImportToSection(importData, this);
                         dialog.ShowDialog();
                     }
                     else
                     {
-                        ImportData id2;
-                        id2.importTitle = Path.GetFileNameWithoutExtension(ofd.FileName);
-                        id2.importNote = TextExtractor.ReadDOCX(ofd.FileName);
+                        ImportData importData;
+                        importData.importTitle = Path.GetFileNameWithoutExtension(ofd.FileName);
+                        importData.importNote = TextExtractor.ReadDOCX(ofd.FileName);
 
-                        DateTime dt = File.GetCreationTime(ofd.FileName);
-                        id2.importDate = dt.ToString();
+                        importData.importDate = File.GetCreationTime(ofd.FileName).ToString();
 
-                        ImportToSection_Form2 dialog = new ImportToSection_Form2(id2, this);
+                        ImportToSection_Form2 dialog = new ImportToSection_Form2(importData, this);
                         dialog.ShowDialog();
                     }
                 }
@@ -752,24 +748,23 @@ namespace xnoter
                 {
                     if (this.Visible)
                     {
-                        ImportData id;
-                        id.importTitle = Path.GetFileNameWithoutExtension(ofd.FileName);
-                        id.importNote = Filer.ReadText(ofd.FileName);
+                        ImportData importData;
+                        importData.importTitle = Path.GetFileNameWithoutExtension(ofd.FileName);
+                        importData.importNote = Filer.ReadText(ofd.FileName);
 
-                        DateTime dt = File.GetCreationTime(ofd.FileName);
-                        id.importDate = dt.ToString();
+                        importData.importDate = File.GetCreationTime(ofd.FileName).ToString();
 
-                        ImportToSection dialog = new ImportToSection(id, this);
+                        ImportToSection dialog = new ImportToSection(importData, this);
                         dialog.ShowDialog();
                     }
                     else
                     {
-                        ImportData id2;
-                        id2.importTitle = Path.GetFileNameWithoutExtension(ofd.FileName);
-                        id2.importNote = Filer.ReadText(ofd.FileName);
-                        id2.importDate = File.GetCreationTime(ofd.FileName).ToString();
+                        ImportData importData;
+                        importData.importTitle = Path.GetFileNameWithoutExtension(ofd.FileName);
+                        importData.importNote = Filer.ReadText(ofd.FileName);
+                        importData.importDate = File.GetCreationTime(ofd.FileName).ToString();
 
-                        ImportToSection_Form2 dialog = new ImportToSection_Form2(id2, this);
+                        ImportToSection_Form2 dialog = new ImportToSection_Form2(importData, this);
                         dialog.ShowDialog();
                     }
                 }
