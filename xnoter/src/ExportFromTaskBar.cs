@@ -142,12 +142,12 @@ namespace xnoter
                             }
                             else if (Path.GetExtension(fileName) == ".docx")
                             {
-                                var f = ConfigurationManager.AppSettings["WEFont"];
+                                var fontName = ConfigurationManager.AppSettings["WEFont"];
                                 try
                                 {
                                     var doc = DocX.Create(fileName);
-                                    var ext = doc.InsertParagraph();
-                                    ext.Append(text).Font(new Xceed.Document.NET.Font(f));
+                                    var paragraph = doc.InsertParagraph();
+                                    paragraph.Append(text).Font(new Xceed.Document.NET.Font(fontName));
                                     doc.Save();
                                 }
                                 catch

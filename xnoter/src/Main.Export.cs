@@ -125,7 +125,7 @@ namespace xnoter
                                 {
                                     // The font name comes from the WEFont setting. It is read
                                     // outside the try and applied only to the text appended below.
-                                    var f = ConfigurationManager.AppSettings["WEFont"];
+                                    var fontName = ConfigurationManager.AppSettings["WEFont"];
                                     // A failure while building or saving the Word file is caught
                                     // here, so later rows and the connection cleanup still run.
                                     try
@@ -133,8 +133,8 @@ namespace xnoter
                                         // The document is built in memory; nothing reaches disk
                                         // until Save.
                                         var doc = DocX.Create(sfd.FileName);
-                                        var ext = doc.InsertParagraph();
-                                        ext.Append(Encrypter.TripleDESDecrypt(reader["Notes"].ToString()) + "\n\n" + Lang.dateCreated + " " + Encrypter.TripleDESDecrypt(reader["Date"].ToString())).Font(new Xceed.Document.NET.Font(f));
+                                        var paragraph = doc.InsertParagraph();
+                                        paragraph.Append(Encrypter.TripleDESDecrypt(reader["Notes"].ToString()) + "\n\n" + Lang.dateCreated + " " + Encrypter.TripleDESDecrypt(reader["Date"].ToString())).Font(new Xceed.Document.NET.Font(fontName));
                                         doc.Save();
                                     }
                                     catch
@@ -227,12 +227,12 @@ namespace xnoter
                                 }
                                 else if (Path.GetExtension(sfd.FileName) == ".docx")
                                 {
-                                    var f = ConfigurationManager.AppSettings["WEFont"];
+                                    var fontName = ConfigurationManager.AppSettings["WEFont"];
                                     try
                                     {
                                         var doc = DocX.Create(sfd.FileName);
-                                        var ext = doc.InsertParagraph();
-                                        ext.Append(Encrypter.TripleDESDecrypt(reader["Notes"].ToString()) + "\n\n" + Lang.dateCreated + " " + Encrypter.TripleDESDecrypt(reader["Date"].ToString())).Font(new Xceed.Document.NET.Font(f));
+                                        var paragraph = doc.InsertParagraph();
+                                        paragraph.Append(Encrypter.TripleDESDecrypt(reader["Notes"].ToString()) + "\n\n" + Lang.dateCreated + " " + Encrypter.TripleDESDecrypt(reader["Date"].ToString())).Font(new Xceed.Document.NET.Font(fontName));
                                         doc.Save();
                                     }
                                     catch
@@ -316,12 +316,12 @@ namespace xnoter
                                 }
                                 else if (Path.GetExtension(sfd.FileName) == ".docx")
                                 {
-                                    var f = ConfigurationManager.AppSettings["WEFont"];
+                                    var fontName = ConfigurationManager.AppSettings["WEFont"];
                                     try
                                     {
                                         var doc = DocX.Create(sfd.FileName);
-                                        var ext = doc.InsertParagraph();
-                                        ext.Append(Encrypter.TripleDESDecrypt(reader["Notes"].ToString()) + "\n\n" + Lang.dateCreated + " " + Encrypter.TripleDESDecrypt(reader["Date"].ToString())).Font(new Xceed.Document.NET.Font(f));
+                                        var paragraph = doc.InsertParagraph();
+                                        paragraph.Append(Encrypter.TripleDESDecrypt(reader["Notes"].ToString()) + "\n\n" + Lang.dateCreated + " " + Encrypter.TripleDESDecrypt(reader["Date"].ToString())).Font(new Xceed.Document.NET.Font(fontName));
                                         doc.Save();
                                     }
                                     catch
@@ -403,12 +403,12 @@ namespace xnoter
                                 }
                                 else if (Path.GetExtension(sfd.FileName) == ".docx")
                                 {
-                                    var f = ConfigurationManager.AppSettings["WEFont"];
+                                    var fontName = ConfigurationManager.AppSettings["WEFont"];
                                     try
                                     {
                                         var doc = DocX.Create(sfd.FileName);
-                                        var ext = doc.InsertParagraph();
-                                        ext.Append(Encrypter.TripleDESDecrypt(reader["Notes"].ToString()) + "\n\n" + Lang.dateCreated + " " + Encrypter.TripleDESDecrypt(reader["Date"].ToString())).Font(new Xceed.Document.NET.Font(f));
+                                        var paragraph = doc.InsertParagraph();
+                                        paragraph.Append(Encrypter.TripleDESDecrypt(reader["Notes"].ToString()) + "\n\n" + Lang.dateCreated + " " + Encrypter.TripleDESDecrypt(reader["Date"].ToString())).Font(new Xceed.Document.NET.Font(fontName));
                                         doc.Save();
                                     }
                                     catch
@@ -490,12 +490,12 @@ namespace xnoter
                                 }
                                 else if (Path.GetExtension(sfd.FileName) == ".docx")
                                 {
-                                    var f = ConfigurationManager.AppSettings["WEFont"];
+                                    var fontName = ConfigurationManager.AppSettings["WEFont"];
                                     try
                                     {
                                         var doc = DocX.Create(sfd.FileName);
-                                        var ext = doc.InsertParagraph();
-                                        ext.Append(Encrypter.TripleDESDecrypt(reader["Notes"].ToString()) + "\n\n" + Lang.dateCreated + " " + Encrypter.TripleDESDecrypt(reader["Date"].ToString())).Font(new Xceed.Document.NET.Font(f));
+                                        var paragraph = doc.InsertParagraph();
+                                        paragraph.Append(Encrypter.TripleDESDecrypt(reader["Notes"].ToString()) + "\n\n" + Lang.dateCreated + " " + Encrypter.TripleDESDecrypt(reader["Date"].ToString())).Font(new Xceed.Document.NET.Font(fontName));
                                         doc.Save();
                                     }
                                     catch
@@ -577,12 +577,12 @@ namespace xnoter
                                 }
                                 else if (Path.GetExtension(sfd.FileName) == ".docx")
                                 {
-                                    var f = ConfigurationManager.AppSettings["WEFont"];
+                                    var fontName = ConfigurationManager.AppSettings["WEFont"];
                                     try
                                     {
                                         var doc = DocX.Create(sfd.FileName);
-                                        var ext = doc.InsertParagraph();
-                                        ext.Append(Encrypter.TripleDESDecrypt(reader["Notes"].ToString()) + "\n\n" + Lang.dateCreated + " " + Encrypter.TripleDESDecrypt(reader["Date"].ToString())).Font(new Xceed.Document.NET.Font(f));
+                                        var paragraph = doc.InsertParagraph();
+                                        paragraph.Append(Encrypter.TripleDESDecrypt(reader["Notes"].ToString()) + "\n\n" + Lang.dateCreated + " " + Encrypter.TripleDESDecrypt(reader["Date"].ToString())).Font(new Xceed.Document.NET.Font(fontName));
                                         doc.Save();
                                     }
                                     catch

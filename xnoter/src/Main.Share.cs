@@ -199,13 +199,13 @@ namespace xnoter {
                                                     // With several matching rows each Save replaces the
                                                     // file, so the last row's content is what remains.
                                                     Xceed.Words.NET.DocX doc = Xceed.Words.NET.DocX.Create(attachment, Xceed.Document.NET.DocumentTypes.Document);
-                                                    Xceed.Document.NET.Paragraph text = doc.InsertParagraph();
+                                                    Xceed.Document.NET.Paragraph paragraph = doc.InsertParagraph();
                                                     // Same layout as the text attachment: note, blank
                                                     // line, date label, space, date.
-                                                    text.Append(Encrypter.TripleDESDecrypt(reader["Notes"].ToString()) + "\n\n" + Lang.dateCreated + " " + Encrypter.TripleDESDecrypt(reader["Date"].ToString()));
+                                                    paragraph.Append(Encrypter.TripleDESDecrypt(reader["Notes"].ToString()) + "\n\n" + Lang.dateCreated + " " + Encrypter.TripleDESDecrypt(reader["Date"].ToString()));
                                                     // Font applies to the text appended just before it,
                                                     // so this call has to follow Append.
-                                                    text.Font(new Xceed.Document.NET.Font(font));
+                                                    paragraph.Font(new Xceed.Document.NET.Font(font));
                                                     // Nothing reaches disk until Save, which writes to
                                                     // the path given to Create.
                                                     doc.Save();
@@ -329,9 +329,9 @@ namespace xnoter {
                                             string font = ConfigurationManager.AppSettings["WSFont"];
                                             try {
                                                 Xceed.Words.NET.DocX doc = Xceed.Words.NET.DocX.Create(attachment, Xceed.Document.NET.DocumentTypes.Document);
-                                                Xceed.Document.NET.Paragraph text = doc.InsertParagraph();
-                                                text.Append(Encrypter.TripleDESDecrypt(reader["Notes"].ToString()) + "\n\n" + Lang.dateCreated + " " + Encrypter.TripleDESDecrypt(reader["Date"].ToString()));
-                                                text.Font(new Xceed.Document.NET.Font(font));
+                                                Xceed.Document.NET.Paragraph paragraph = doc.InsertParagraph();
+                                                paragraph.Append(Encrypter.TripleDESDecrypt(reader["Notes"].ToString()) + "\n\n" + Lang.dateCreated + " " + Encrypter.TripleDESDecrypt(reader["Date"].ToString()));
+                                                paragraph.Font(new Xceed.Document.NET.Font(font));
 
                                                 doc.Save();
                                             }
@@ -466,11 +466,11 @@ namespace xnoter {
                                                 string font = ConfigurationManager.AppSettings["WSFont"];
                                                 try {
                                                     Xceed.Words.NET.DocX doc = Xceed.Words.NET.DocX.Create(attachment, Xceed.Document.NET.DocumentTypes.Document);
-                                                    Xceed.Document.NET.Paragraph text = doc.InsertParagraph();
-                                                    text.Append(Encrypter.TripleDESDecrypt(reader["Notes"].ToString()) + "\n\n" + Lang.dateCreated + " " + Encrypter.TripleDESDecrypt(reader["Date"].ToString()));
+                                                    Xceed.Document.NET.Paragraph paragraph = doc.InsertParagraph();
+                                                    paragraph.Append(Encrypter.TripleDESDecrypt(reader["Notes"].ToString()) + "\n\n" + Lang.dateCreated + " " + Encrypter.TripleDESDecrypt(reader["Date"].ToString()));
                                                     // This must follow Append, since it formats the text
                                                     // appended just before it.
-                                                    text.Font(new Xceed.Document.NET.Font(font));
+                                                    paragraph.Font(new Xceed.Document.NET.Font(font));
                                                     doc.Save();
                                                 }
                                                 catch { }
@@ -587,9 +587,9 @@ namespace xnoter {
                                             string font = ConfigurationManager.AppSettings["WSFont"];
                                             try {
                                                 Xceed.Words.NET.DocX doc = Xceed.Words.NET.DocX.Create(attachment, Xceed.Document.NET.DocumentTypes.Document);
-                                                Xceed.Document.NET.Paragraph text = doc.InsertParagraph();
-                                                text.Append(Encrypter.TripleDESDecrypt(reader["Notes"].ToString()) + "\n\n" + Lang.dateCreated + " " + Encrypter.TripleDESDecrypt(reader["Date"].ToString()));
-                                                text.Font(new Xceed.Document.NET.Font(font));
+                                                Xceed.Document.NET.Paragraph paragraph = doc.InsertParagraph();
+                                                paragraph.Append(Encrypter.TripleDESDecrypt(reader["Notes"].ToString()) + "\n\n" + Lang.dateCreated + " " + Encrypter.TripleDESDecrypt(reader["Date"].ToString()));
+                                                paragraph.Font(new Xceed.Document.NET.Font(font));
                                                 doc.Save();
                                             }
                                             catch { }
@@ -718,11 +718,11 @@ namespace xnoter {
                                                 string font = ConfigurationManager.AppSettings["WSFont"];
                                                 try {
                                                     Xceed.Words.NET.DocX doc = Xceed.Words.NET.DocX.Create(attachment, Xceed.Document.NET.DocumentTypes.Document);
-                                                    Xceed.Document.NET.Paragraph text = doc.InsertParagraph();
-                                                    text.Append(Encrypter.TripleDESDecrypt(reader["Notes"].ToString()) + "\n\n" + Lang.dateCreated + " " + Encrypter.TripleDESDecrypt(reader["Date"].ToString()));
+                                                    Xceed.Document.NET.Paragraph paragraph = doc.InsertParagraph();
+                                                    paragraph.Append(Encrypter.TripleDESDecrypt(reader["Notes"].ToString()) + "\n\n" + Lang.dateCreated + " " + Encrypter.TripleDESDecrypt(reader["Date"].ToString()));
                                                     // The font applies only to the text appended before
                                                     // this call.
-                                                    text.Font(new Xceed.Document.NET.Font(font));
+                                                    paragraph.Font(new Xceed.Document.NET.Font(font));
                                                     doc.Save();
                                                 }
                                                 catch { }
@@ -838,9 +838,9 @@ namespace xnoter {
                                             string font = ConfigurationManager.AppSettings["WSFont"];
                                             try {
                                                 Xceed.Words.NET.DocX doc = Xceed.Words.NET.DocX.Create(attachment, Xceed.Document.NET.DocumentTypes.Document);
-                                                Xceed.Document.NET.Paragraph text = doc.InsertParagraph();
-                                                text.Append(Encrypter.TripleDESDecrypt(reader["Notes"].ToString()) + "\n\n" + Lang.dateCreated + " " + Encrypter.TripleDESDecrypt(reader["Date"].ToString()));
-                                                text.Font(new Xceed.Document.NET.Font(font));
+                                                Xceed.Document.NET.Paragraph paragraph = doc.InsertParagraph();
+                                                paragraph.Append(Encrypter.TripleDESDecrypt(reader["Notes"].ToString()) + "\n\n" + Lang.dateCreated + " " + Encrypter.TripleDESDecrypt(reader["Date"].ToString()));
+                                                paragraph.Font(new Xceed.Document.NET.Font(font));
                                                 doc.Save();
                                             }
                                             catch { }
@@ -966,11 +966,11 @@ namespace xnoter {
                                                 string font = ConfigurationManager.AppSettings["WSFont"];
                                                 try {
                                                     Xceed.Words.NET.DocX doc = Xceed.Words.NET.DocX.Create(attachment, Xceed.Document.NET.DocumentTypes.Document);
-                                                    Xceed.Document.NET.Paragraph text = doc.InsertParagraph();
-                                                    text.Append(Encrypter.TripleDESDecrypt(reader["Notes"].ToString()) + "\n\n" + Lang.dateCreated + " " + Encrypter.TripleDESDecrypt(reader["Date"].ToString()));
+                                                    Xceed.Document.NET.Paragraph paragraph = doc.InsertParagraph();
+                                                    paragraph.Append(Encrypter.TripleDESDecrypt(reader["Notes"].ToString()) + "\n\n" + Lang.dateCreated + " " + Encrypter.TripleDESDecrypt(reader["Date"].ToString()));
                                                     // The font applies only to the text appended before
                                                     // this call.
-                                                    text.Font(new Xceed.Document.NET.Font(font));
+                                                    paragraph.Font(new Xceed.Document.NET.Font(font));
                                                     doc.Save();
                                                 }
                                                 catch { }
@@ -1087,9 +1087,9 @@ namespace xnoter {
                                             string font = ConfigurationManager.AppSettings["WSFont"];
                                             try {
                                                 Xceed.Words.NET.DocX doc = Xceed.Words.NET.DocX.Create(attachment, Xceed.Document.NET.DocumentTypes.Document);
-                                                Xceed.Document.NET.Paragraph text = doc.InsertParagraph();
-                                                text.Append(Encrypter.TripleDESDecrypt(reader["Notes"].ToString()) + "\n\n" + Lang.dateCreated + " " + Encrypter.TripleDESDecrypt(reader["Date"].ToString()));
-                                                text.Font(new Xceed.Document.NET.Font(font));
+                                                Xceed.Document.NET.Paragraph paragraph = doc.InsertParagraph();
+                                                paragraph.Append(Encrypter.TripleDESDecrypt(reader["Notes"].ToString()) + "\n\n" + Lang.dateCreated + " " + Encrypter.TripleDESDecrypt(reader["Date"].ToString()));
+                                                paragraph.Font(new Xceed.Document.NET.Font(font));
                                                 doc.Save();
                                             }
                                             catch { }
@@ -1215,11 +1215,11 @@ namespace xnoter {
                                                 string font = ConfigurationManager.AppSettings["WSFont"];
                                                 try {
                                                     Xceed.Words.NET.DocX doc = Xceed.Words.NET.DocX.Create(attachment, Xceed.Document.NET.DocumentTypes.Document);
-                                                    Xceed.Document.NET.Paragraph text = doc.InsertParagraph();
-                                                    text.Append(Encrypter.TripleDESDecrypt(reader["Notes"].ToString()) + "\n\n" + Lang.dateCreated + " " + Encrypter.TripleDESDecrypt(reader["Date"].ToString()));
+                                                    Xceed.Document.NET.Paragraph paragraph = doc.InsertParagraph();
+                                                    paragraph.Append(Encrypter.TripleDESDecrypt(reader["Notes"].ToString()) + "\n\n" + Lang.dateCreated + " " + Encrypter.TripleDESDecrypt(reader["Date"].ToString()));
                                                     // The font applies only to the text appended before
                                                     // this call.
-                                                    text.Font(new Xceed.Document.NET.Font(font));
+                                                    paragraph.Font(new Xceed.Document.NET.Font(font));
                                                     doc.Save();
                                                 }
                                                 catch { }
@@ -1335,9 +1335,9 @@ namespace xnoter {
                                             string font = ConfigurationManager.AppSettings["WSFont"];
                                             try {
                                                 Xceed.Words.NET.DocX doc = Xceed.Words.NET.DocX.Create(attachment, Xceed.Document.NET.DocumentTypes.Document);
-                                                Xceed.Document.NET.Paragraph text = doc.InsertParagraph();
-                                                text.Append(Encrypter.TripleDESDecrypt(reader["Notes"].ToString()) + "\n\n" + Lang.dateCreated + " " + Encrypter.TripleDESDecrypt(reader["Date"].ToString()));
-                                                text.Font(new Xceed.Document.NET.Font(font));
+                                                Xceed.Document.NET.Paragraph paragraph = doc.InsertParagraph();
+                                                paragraph.Append(Encrypter.TripleDESDecrypt(reader["Notes"].ToString()) + "\n\n" + Lang.dateCreated + " " + Encrypter.TripleDESDecrypt(reader["Date"].ToString()));
+                                                paragraph.Font(new Xceed.Document.NET.Font(font));
                                                 doc.Save();
                                             }
                                             catch { }
@@ -1465,11 +1465,11 @@ namespace xnoter {
                                                 string font = ConfigurationManager.AppSettings["WSFont"];
                                                 try {
                                                     Xceed.Words.NET.DocX doc = Xceed.Words.NET.DocX.Create(attachment, Xceed.Document.NET.DocumentTypes.Document);
-                                                    Xceed.Document.NET.Paragraph text = doc.InsertParagraph();
-                                                    text.Append(Encrypter.TripleDESDecrypt(reader["Notes"].ToString()) + "\n\n" + Lang.dateCreated + " " + Encrypter.TripleDESDecrypt(reader["Date"].ToString()));
+                                                    Xceed.Document.NET.Paragraph paragraph = doc.InsertParagraph();
+                                                    paragraph.Append(Encrypter.TripleDESDecrypt(reader["Notes"].ToString()) + "\n\n" + Lang.dateCreated + " " + Encrypter.TripleDESDecrypt(reader["Date"].ToString()));
                                                     // The font applies only to the text appended before
                                                     // this call.
-                                                    text.Font(new Xceed.Document.NET.Font(font));
+                                                    paragraph.Font(new Xceed.Document.NET.Font(font));
                                                     doc.Save();
                                                 }
                                                 catch { }
@@ -1585,9 +1585,9 @@ namespace xnoter {
                                             string font = ConfigurationManager.AppSettings["WSFont"];
                                             try {
                                                 Xceed.Words.NET.DocX doc = Xceed.Words.NET.DocX.Create(attachment, Xceed.Document.NET.DocumentTypes.Document);
-                                                Xceed.Document.NET.Paragraph text = doc.InsertParagraph();
-                                                text.Append(Encrypter.TripleDESDecrypt(reader["Notes"].ToString()) + "\n\n" + Lang.dateCreated + " " + Encrypter.TripleDESDecrypt(reader["Date"].ToString()));
-                                                text.Font(new Xceed.Document.NET.Font(font));
+                                                Xceed.Document.NET.Paragraph paragraph = doc.InsertParagraph();
+                                                paragraph.Append(Encrypter.TripleDESDecrypt(reader["Notes"].ToString()) + "\n\n" + Lang.dateCreated + " " + Encrypter.TripleDESDecrypt(reader["Date"].ToString()));
+                                                paragraph.Font(new Xceed.Document.NET.Font(font));
                                                 doc.Save();
                                             }
                                             catch { }
