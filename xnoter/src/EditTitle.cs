@@ -212,25 +212,22 @@ namespace xnoter
 
         private void txtEdit_TextChanged(object sender, EventArgs e)
         {
-            bool flag = true;
             int length = this.txtEdit.Text.Length;
             // Counter shows characters left. MaxLength 25 keeps the difference at zero or below,
             // and Remove drops the leading minus sign: 10 chars gives "-15", shown as "15/25
             // (max)".
-            this.labelLimit.Text = ((length - 25)).ToString().Remove(0, 1) + "/25 (max)";
+            this.labelLimit.Text = (length - 25).ToString().Remove(0, 1) + "/25 (max)";
             // At 25 chars the difference is "0", and Remove deletes its only digit, leaving "/25
             // (max)".
             if (this.labelLimit.Text == "/25 (max)")
             {
                 this.labelLimit.Text = "0/25 (max)";
             }
-            // flag is always true, so OK is enabled exactly when the text is non-empty.
-            bool flag2 = this.txtEdit.Text != "";
-            if (!flag2)
+            if (this.txtEdit.Text == "")
             {
                 this.btnEdit.Enabled = false;
             }
-            else if (flag2 == flag)
+            else
             {
                 this.btnEdit.Enabled = true;
             }

@@ -156,23 +156,20 @@ namespace xnoter
 
         private void txtEdit_TextChanged(object sender, EventArgs e)
         {
-            bool flag = true;
             int length = this.txtEdit.Text.Length;
             // Shows characters left. MaxLength 25 keeps the difference at zero or below, and
             // Remove strips the minus sign: 7 chars gives "-18", shown as "18/25 (max)". At 25
             // chars the result is empty and is handled next.
-            this.labelLimit.Text = ((length - 25)).ToString().Remove(0, 1) + "/25 (max)";
+            this.labelLimit.Text = (length - 25).ToString().Remove(0, 1) + "/25 (max)";
             if (this.labelLimit.Text == "/25 (max)")
             {
                 this.labelLimit.Text = "0/25 (max)";
             }
-            // flag is always true, so OK is enabled exactly when the text is non-empty.
-            bool flag2 = this.txtEdit.Text != "";
-            if (!flag2)
+            if (this.txtEdit.Text == "")
             {
                 this.btnEdit.Enabled = false;
             }
-            else if (flag2 == flag)
+            else
             {
                 this.btnEdit.Enabled = true;
             }

@@ -161,23 +161,20 @@ namespace xnoter
 
         private void txtEdit_TextChanged(object sender, EventArgs e)
         {
-            bool flag = true;
             int length = this.txtEdit.Text.Length;
             // Shows characters left. With MaxLength 25 the difference is zero or below, and Remove
             // drops the minus sign: 3 chars gives "-22", shown as "22/25 (max)". At 25 chars
             // nothing remains and the next check supplies "0".
-            this.labelLimit.Text = ((length - 25)).ToString().Remove(0, 1) + "/25 (max)";
+            this.labelLimit.Text = (length - 25).ToString().Remove(0, 1) + "/25 (max)";
             if (this.labelLimit.Text == "/25 (max)")
             {
                 this.labelLimit.Text = "0/25 (max)";
             }
-            // flag is always true, so OK is enabled exactly when the text is non-empty.
-            bool flag2 = this.txtEdit.Text != "";
-            if (!flag2)
+            if (this.txtEdit.Text == "")
             {
                 this.btnEdit.Enabled = false;
             }
-            else if (flag2 == flag)
+            else
             {
                 this.btnEdit.Enabled = true;
             }

@@ -409,7 +409,6 @@ namespace xnoter
         /// </summary>
         private void CheckIfPassExists()
         {
-            bool value = true;
             try
             {
                 RegistryKey key = Registry.CurrentUser.OpenSubKey("Control Panel\\Desktop");
@@ -422,10 +421,7 @@ namespace xnoter
                 }
                 else
                 {
-                    if (valueExists == value)
-                    {
-                        chkRequirePass.Enabled = true;
-                    }
+                    chkRequirePass.Enabled = true;
                 }
             }
             catch
@@ -506,16 +502,14 @@ namespace xnoter
         {
             undoList.Add(txtNote.Text);
             // comprobar para activar o desactivar el botón de "Guardar"
-            string f = txtNote.Text;
-            bool value = true;
             // The note counts as filled only if it is neither empty nor the hint text, and the
             // title is not empty.
-            bool noteIsFilled = (f != Lang.txtNoteHint) && (f != "") && (comboTitle.Text != "");
+            bool noteIsFilled = (txtNote.Text != Lang.txtNoteHint) && (txtNote.Text != "") && (comboTitle.Text != "");
             if (noteIsFilled == false)
             {
                 btnSave.Enabled = false;
             }
-            else if ((noteIsFilled == value))
+            else
             {
                 btnSave.Enabled = true;
             }
@@ -737,9 +731,7 @@ namespace xnoter
             // minus sign. For a 10-character title: 10 − 25 = −15, "-15" becomes "15/25 (max)".
             // The designer caps typing at 25 (MaxLength), so the result is zero or negative while
             // typing.
-            int f = comboTitle.Text.Length - 25;
-            string l = f.ToString();
-            labelLimit.Text = l.Remove(0, 1) + "/25 (max)";
+            labelLimit.Text = (comboTitle.Text.Length - 25).ToString().Remove(0, 1) + "/25 (max)";
             // At exactly 25 characters the difference is 0, so "0" with its first character
             // removed is empty. The counter would read "/25 (max)"; this restores the zero.
             if (labelLimit.Text == "/25 (max)") labelLimit.Text = "0/25 (max)";
@@ -747,7 +739,6 @@ namespace xnoter
             if (comboTitle.Text == "") Text = Lang.NewNoteWindow;
 
             // comprobar para activar o desactivar el botón de "Guardar"
-            bool value = true;
             // Unlike the note check, this one does not test for an empty note body. It only
             // rejects the hint text and an empty title.
             bool noteIsFilled = (comboTitle.Text != "") && (txtNote.Text != Lang.txtNoteHint);
@@ -755,7 +746,7 @@ namespace xnoter
             {
                 btnSave.Enabled = false;
             }
-            else if ((noteIsFilled == value))
+            else
             {
                 btnSave.Enabled = true;
             }

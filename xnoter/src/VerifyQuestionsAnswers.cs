@@ -392,16 +392,13 @@ namespace xnoter
         /// </summary>
         private void chkShowChars_CheckedChanged(object sender, EventArgs e)
         {
-            bool x = true;
-            bool y = chkShowChars.Checked;
-
-            if (y == false)
+            if (chkShowChars.Checked == false)
             {
                 txtNewPassword.UseSystemPasswordChar = true;
                 return;
             }
 
-            if (y == x)
+            if (chkShowChars.Checked)
             {
                 txtNewPassword.UseSystemPasswordChar = false;
                 return;
