@@ -679,12 +679,11 @@ namespace xnoter
             // more from being added, and read-only mode skips it.
             if (!Text.Contains("*") && !txtNote.ReadOnly)
             {
-                string b = Text;
+                string caption = Text;
                 // Clearing the caption before setting it again is done to make the title bar
                 // refresh.
                 Text = ""; //fuerça refrescar text
-                string a = "*" + b;
-                Text = a;
+                Text = "*" + caption;
             }
         }
 
@@ -728,10 +727,9 @@ namespace xnoter
                     if (!Text.Contains("*"))
                     {
                         //fuerça refrescar text
-                        string a = Text;
+                        string caption = Text;
                         Text = "";
-                        string b = "*" + a;
-                        Text = b;
+                        Text = "*" + caption;
                     }
                 }
                 catch
@@ -757,10 +755,9 @@ namespace xnoter
                     if (!Text.Contains("*"))
                     {
                         //fuerça refrescar text
-                        string a = Text;
+                        string caption = Text;
                         Text = "";
-                        string b = "*" + a;
-                        Text = b;
+                        Text = "*" + caption;
                     }
                 }
                 catch
@@ -794,10 +791,9 @@ namespace xnoter
                     if (!Text.Contains("*"))
                     {
                         //fuerça refrescar text
-                        string a = Text;
+                        string caption = Text;
                         Text = "";
-                        string b = "*" + a;
-                        Text = b;
+                        Text = "*" + caption;
                     }
                 }
             }
@@ -816,10 +812,9 @@ namespace xnoter
                 if (!Text.Contains("*"))
                 {
                     //fuerça refrescar text
-                    string a = Text;
+                    string caption = Text;
                     Text = "";
-                    string b = "*" + a;
-                    Text = b;
+                    Text = "*" + caption;
                 }
             }
         }
@@ -843,10 +838,9 @@ namespace xnoter
                 if (!Text.Contains("*"))
                 {
                     //fuerça refrescar text
-                    string a = Text;
+                    string caption = Text;
                     Text = "";
-                    string b = "*" + a;
-                    Text = b;
+                    Text = "*" + caption;
                 }
             }
         }
@@ -870,10 +864,9 @@ namespace xnoter
                     if (!Text.Contains("*"))
                     {
                         //fuerça refrescar text
-                        string a = Text;
+                        string caption = Text;
                         Text = "";
-                        string b = "*" + a;
-                        Text = b;
+                        Text = "*" + caption;
                     }
                 }
             }
@@ -885,18 +878,15 @@ namespace xnoter
             // attached only in edit mode.
             if (txtNote.SelectionLength > 0)
             {
-                string a = txtNote.SelectedText;
-                string b = a.ToUpper();
-                txtNote.SelectedText = b;
+                txtNote.SelectedText = txtNote.SelectedText.ToUpper();
                 isModified = true;
 
                 if (!Text.Contains("*"))
                 {
                     //fuerça refrescar text
-                    string c = Text;
+                    string caption = Text;
                     Text = "";
-                    string d = "*" + c;
-                    Text = d;
+                    Text = "*" + caption;
                 }
             }
         }
@@ -905,18 +895,15 @@ namespace xnoter
         {
             if (txtNote.SelectionLength > 0)
             {
-                string a = txtNote.SelectedText;
-                string b = a.ToLower();
-                txtNote.SelectedText = b;
+                txtNote.SelectedText = txtNote.SelectedText.ToLower();
                 isModified = true;
 
                 if (!Text.Contains("*"))
                 {
                     //fuerça refrescar text
-                    string c = Text;
+                    string caption = Text;
                     Text = "";
-                    string d = "*" + c;
-                    Text = d;
+                    Text = "*" + caption;
                 }
             }
         }
@@ -1193,10 +1180,9 @@ namespace xnoter
                     if (!Text.Contains("*"))
                     {
                         //fuerça refrescar text
-                        string a = Text;
+                        string caption = Text;
                         Text = "";
-                        string b = "*" + a;
-                        Text = b;
+                        Text = "*" + caption;
                     }
                 }
             }
