@@ -846,7 +846,6 @@ namespace xnoter
                 // cannot be moved into the section it is already in.
                 using (conn = new SQLiteConnection(db))
                 {
-                    string type;
                     conn.Open();
                     cmd = conn.CreateCommand();
                     cmd.CommandText = "select Section from notes where Title = @title";
@@ -858,8 +857,7 @@ namespace xnoter
                     {
                         while (reader.Read())
                         {
-                            type = (reader["Section"].ToString());
-                            switch (type)
+                            switch (reader["Section"].ToString())
                             {
                                 case "Favorites":
                                     hiddenSectionName = Lang.ComboFavorites;
@@ -928,7 +926,6 @@ namespace xnoter
             {
                 using (conn = new SQLiteConnection(db))
                 {
-                    string type;
                     conn.Open();
                     cmd = conn.CreateCommand();
                     cmd.CommandText = "select Section from notes where Title = @title";
@@ -939,8 +936,7 @@ namespace xnoter
                     {
                         while (reader.Read())
                         {
-                            type = (reader["Section"].ToString());
-                            switch (type)
+                            switch (reader["Section"].ToString())
                             {
                                 case "Favorites":
                                     hiddenSectionName = Lang.ComboFavorites;
@@ -1000,7 +996,6 @@ namespace xnoter
             {
                 using (conn = new SQLiteConnection(db))
                 {
-                    string type;
                     conn.Open();
                     cmd = conn.CreateCommand();
                     cmd.CommandText = "select Section from notes where Title = @title";
@@ -1011,8 +1006,7 @@ namespace xnoter
                     {
                         while (reader.Read())
                         {
-                            type = (reader["Section"].ToString());
-                            switch (type)
+                            switch (reader["Section"].ToString())
                             {
                                 case "Favorites":
                                     hiddenSectionName = Lang.ComboFavorites;
@@ -1073,7 +1067,6 @@ namespace xnoter
 
                 using (conn = new SQLiteConnection(db))
                 {
-                    string type;
                     conn.Open();
                     cmd = conn.CreateCommand();
                     cmd.CommandText = "select Section from notes where Title = @title";
@@ -1084,8 +1077,7 @@ namespace xnoter
                     {
                         while (reader.Read())
                         {
-                            type = (reader["Section"].ToString());
-                            switch (type)
+                            switch (reader["Section"].ToString())
                             {
                                 case "Favorites":
                                     hiddenSectionName = Lang.ComboFavorites;
@@ -1147,7 +1139,6 @@ namespace xnoter
 
                 using (conn = new SQLiteConnection(db))
                 {
-                    string type;
                     conn.Open();
                     cmd = conn.CreateCommand();
                     cmd.CommandText = "select Section from notes where Title = @title";
@@ -1158,8 +1149,7 @@ namespace xnoter
                     {
                         while (reader.Read())
                         {
-                            type = (reader["Section"].ToString());
-                            switch (type)
+                            switch (reader["Section"].ToString())
                             {
                                 case "Favorites":
                                     hiddenSectionName = Lang.ComboFavorites;
