@@ -26,37 +26,37 @@ namespace xnoter
         /// </summary>
         void blankSticky2_Click(object sender, EventArgs e)
         {
-            Main.GetFromClipboard p;
-            p.getClipboardText = false;
-            p.reminderStart = false;
-            p.toStickyTitle = null;
-            p.toStickyNote = null;
+            Main.GetFromClipboard getFromCB;
+            getFromCB.getClipboardText = false;
+            getFromCB.reminderStart = false;
+            getFromCB.toStickyTitle = null;
+            getFromCB.toStickyNote = null;
 
-            StickyNoteForm form = new StickyNoteForm(p, this);
+            StickyNoteForm form = new StickyNoteForm(getFromCB, this);
             form.Show();
         }
 
         void blankSticky3_Click(object sender, EventArgs e)
         {
-            Main.GetFromClipboard p;
-            p.getClipboardText = false;
-            p.reminderStart = false;
-            p.toStickyTitle = null;
-            p.toStickyNote = null;
+            Main.GetFromClipboard getFromCB;
+            getFromCB.getClipboardText = false;
+            getFromCB.reminderStart = false;
+            getFromCB.toStickyTitle = null;
+            getFromCB.toStickyNote = null;
 
-            StickyNoteForm form = new StickyNoteForm(p, this);
+            StickyNoteForm form = new StickyNoteForm(getFromCB, this);
             form.Show();
         }
 
         void blankSticky4_Click(object sender, EventArgs e)
         {
-            Main.GetFromClipboard p;
-            p.getClipboardText = false;
-            p.reminderStart = false;
-            p.toStickyTitle = null;
-            p.toStickyNote = null;
+            Main.GetFromClipboard getFromCB;
+            getFromCB.getClipboardText = false;
+            getFromCB.reminderStart = false;
+            getFromCB.toStickyTitle = null;
+            getFromCB.toStickyNote = null;
 
-            StickyNoteForm form = new StickyNoteForm(p, this);
+            StickyNoteForm form = new StickyNoteForm(getFromCB, this);
             form.Show();
         }
 
@@ -67,48 +67,48 @@ namespace xnoter
         /// </summary>
         void fromClipboardToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Main.GetFromClipboard w;
-            w.getClipboardText = true;
-            w.reminderStart = false;
-            w.toStickyTitle = null;
-            w.toStickyNote = null;
+            Main.GetFromClipboard getFromCB;
+            getFromCB.getClipboardText = true;
+            getFromCB.reminderStart = false;
+            getFromCB.toStickyTitle = null;
+            getFromCB.toStickyNote = null;
 
-            StickyNoteForm form = new StickyNoteForm(w, this);
+            StickyNoteForm form = new StickyNoteForm(getFromCB, this);
             form.Show();
         }
 
         void fromClipboardSticky2_Click(object sender, EventArgs e)
         {
-            Main.GetFromClipboard w;
-            w.getClipboardText = true;
-            w.reminderStart = false;
-            w.toStickyTitle = null;
-            w.toStickyNote = null;
+            Main.GetFromClipboard getFromCB;
+            getFromCB.getClipboardText = true;
+            getFromCB.reminderStart = false;
+            getFromCB.toStickyTitle = null;
+            getFromCB.toStickyNote = null;
 
-            StickyNoteForm form = new StickyNoteForm(w, this);
+            StickyNoteForm form = new StickyNoteForm(getFromCB, this);
             form.Show();
         }
 
         void fromClipboardSticky3_Click(object sender, EventArgs e)
         {
-            Main.GetFromClipboard w;
-            w.getClipboardText = true;
-            w.reminderStart = false;
-            w.toStickyTitle = null;
-            w.toStickyNote = null;
+            Main.GetFromClipboard getFromCB;
+            getFromCB.getClipboardText = true;
+            getFromCB.reminderStart = false;
+            getFromCB.toStickyTitle = null;
+            getFromCB.toStickyNote = null;
 
-            StickyNoteForm form = new StickyNoteForm(w, this);
+            StickyNoteForm form = new StickyNoteForm(getFromCB, this);
             form.Show();
         }
 
         void fromClipboardSticky4_Click(object sender, EventArgs e)
         {
-            Main.GetFromClipboard w;
-            w.getClipboardText = true;
-            w.reminderStart = false;
-            w.toStickyTitle = null;
-            w.toStickyNote = null;
-            StickyNoteForm form = new StickyNoteForm(w, this);
+            Main.GetFromClipboard getFromCB;
+            getFromCB.getClipboardText = true;
+            getFromCB.reminderStart = false;
+            getFromCB.toStickyTitle = null;
+            getFromCB.toStickyNote = null;
+            StickyNoteForm form = new StickyNoteForm(getFromCB, this);
             form.Show();
         }
 
@@ -136,13 +136,13 @@ namespace xnoter
                 {
                     startReminderNow = false;
 
-                    Main.GetFromClipboard r;
-                    r.getClipboardText = false;
-                    r.reminderStart = true;
-                    r.toStickyTitle = null;
-                    r.toStickyNote = null;
+                    Main.GetFromClipboard getFromCB;
+                    getFromCB.getClipboardText = false;
+                    getFromCB.reminderStart = true;
+                    getFromCB.toStickyTitle = null;
+                    getFromCB.toStickyNote = null;
 
-                    StickyNoteForm ss = new StickyNoteForm(r, this);
+                    StickyNoteForm ss = new StickyNoteForm(getFromCB, this);
                     ss.Show();
                 }
             }
@@ -171,13 +171,13 @@ namespace xnoter
                     {
                         startReminderNow = false;
 
-                        Main.GetFromClipboard r;
-                        r.getClipboardText = false;
-                        r.reminderStart = true;
-                        r.toStickyTitle = null;
-                        r.toStickyNote = null;
+                        Main.GetFromClipboard getFromCB;
+                        getFromCB.getClipboardText = false;
+                        getFromCB.reminderStart = true;
+                        getFromCB.toStickyTitle = null;
+                        getFromCB.toStickyNote = null;
 
-                        StickyNoteForm ss = new StickyNoteForm(r, this);
+                        StickyNoteForm ss = new StickyNoteForm(getFromCB, this);
                         ss.Show();
                     }
                 }
@@ -190,13 +190,13 @@ namespace xnoter
                     {
                         startReminderNow = false;
 
-                        Main.GetFromClipboard r;
-                        r.getClipboardText = false;
-                        r.reminderStart = true;
-                        r.toStickyTitle = null;
-                        r.toStickyNote = null;
+                        Main.GetFromClipboard getFromCB;
+                        getFromCB.getClipboardText = false;
+                        getFromCB.reminderStart = true;
+                        getFromCB.toStickyTitle = null;
+                        getFromCB.toStickyNote = null;
 
-                        StickyNoteForm ss = new StickyNoteForm(r, this);
+                        StickyNoteForm ss = new StickyNoteForm(getFromCB, this);
                         ss.Show();
                     }
                 }
@@ -219,13 +219,13 @@ namespace xnoter
                 {
                     startReminderNow = false;
 
-                    Main.GetFromClipboard r;
-                    r.getClipboardText = false;
-                    r.reminderStart = true;
-                    r.toStickyTitle = null;
-                    r.toStickyNote = null;
+                    Main.GetFromClipboard getFromCB;
+                    getFromCB.getClipboardText = false;
+                    getFromCB.reminderStart = true;
+                    getFromCB.toStickyTitle = null;
+                    getFromCB.toStickyNote = null;
 
-                    StickyNoteForm ss = new StickyNoteForm(r, this);
+                    StickyNoteForm ss = new StickyNoteForm(getFromCB, this);
                     ss.Show();
                 }
             }
@@ -247,13 +247,13 @@ namespace xnoter
                 {
                     startReminderNow = false;
 
-                    Main.GetFromClipboard r;
-                    r.getClipboardText = false;
-                    r.reminderStart = true;
-                    r.toStickyTitle = null;
-                    r.toStickyNote = null;
+                    Main.GetFromClipboard getFromCB;
+                    getFromCB.getClipboardText = false;
+                    getFromCB.reminderStart = true;
+                    getFromCB.toStickyTitle = null;
+                    getFromCB.toStickyNote = null;
 
-                    StickyNoteForm ss = new StickyNoteForm(r, this);
+                    StickyNoteForm ss = new StickyNoteForm(getFromCB, this);
                     ss.Show();
                 }
             }
@@ -413,14 +413,14 @@ namespace xnoter
 
         void newStickyOnlyMode_Click(object sender, EventArgs e)
         {
-            Main.GetFromClipboard w;
-            w.getClipboardText = false;
-            w.reminderStart = false;
-            w.toStickyTitle = null;
-            w.toStickyNote = null;
+            Main.GetFromClipboard getFromCB;
+            getFromCB.getClipboardText = false;
+            getFromCB.reminderStart = false;
+            getFromCB.toStickyTitle = null;
+            getFromCB.toStickyNote = null;
             // In stickies-only mode the sticky is created with a null owner in place of this form,
             // as it also is for notes sent from a list below.
-            StickyNoteForm form = new StickyNoteForm(w, null);
+            StickyNoteForm form = new StickyNoteForm(getFromCB, null);
             form.Show();
         }
 		
@@ -521,16 +521,16 @@ namespace xnoter
                             // duplicate titles give one sticky each.
                             while (reader.Read())
                             {
-                                Main.GetFromClipboard qw;
-                                qw.getClipboardText = false;
-                                qw.reminderStart = false;
+                                Main.GetFromClipboard getFromCB;
+                                getFromCB.getClipboardText = false;
+                                getFromCB.reminderStart = false;
                                 // Title and note are decrypted before they reach the sticky, which
                                 // gets plain text; a non-null title and note make it open with
                                 // that content instead of blank.
-                                qw.toStickyTitle = Encrypter.TripleDESDecrypt(reader["Title"].ToString());
-                                qw.toStickyNote = Encrypter.TripleDESDecrypt(reader["Notes"].ToString());
+                                getFromCB.toStickyTitle = Encrypter.TripleDESDecrypt(reader["Title"].ToString());
+                                getFromCB.toStickyNote = Encrypter.TripleDESDecrypt(reader["Notes"].ToString());
 
-                                StickyNoteForm snf = new StickyNoteForm(qw, null);
+                                StickyNoteForm snf = new StickyNoteForm(getFromCB, null);
                                 snf.Show();
                             }
                         }
@@ -553,13 +553,13 @@ namespace xnoter
                         {
                             while (reader.Read())
                             {
-                                Main.GetFromClipboard ww;
-                                ww.getClipboardText = false;
-                                ww.reminderStart = false;
-                                ww.toStickyTitle = Encrypter.TripleDESDecrypt(reader["Title"].ToString());
-                                ww.toStickyNote = Encrypter.TripleDESDecrypt(reader["Notes"].ToString());
+                                Main.GetFromClipboard getFromCB;
+                                getFromCB.getClipboardText = false;
+                                getFromCB.reminderStart = false;
+                                getFromCB.toStickyTitle = Encrypter.TripleDESDecrypt(reader["Title"].ToString());
+                                getFromCB.toStickyNote = Encrypter.TripleDESDecrypt(reader["Notes"].ToString());
 
-                                StickyNoteForm snf = new StickyNoteForm(ww, null);
+                                StickyNoteForm snf = new StickyNoteForm(getFromCB, null);
                                 snf.Show();
                             }
                         }
@@ -582,13 +582,13 @@ namespace xnoter
                         {
                             while (reader.Read())
                             {
-                                Main.GetFromClipboard ee;
-                                ee.getClipboardText = false;
-                                ee.reminderStart = false;
-                                ee.toStickyTitle = Encrypter.TripleDESDecrypt(reader["Title"].ToString());
-                                ee.toStickyNote = Encrypter.TripleDESDecrypt(reader["Notes"].ToString());
+                                Main.GetFromClipboard getFromCB;
+                                getFromCB.getClipboardText = false;
+                                getFromCB.reminderStart = false;
+                                getFromCB.toStickyTitle = Encrypter.TripleDESDecrypt(reader["Title"].ToString());
+                                getFromCB.toStickyNote = Encrypter.TripleDESDecrypt(reader["Notes"].ToString());
 
-                                StickyNoteForm snf = new StickyNoteForm(ee, null);
+                                StickyNoteForm snf = new StickyNoteForm(getFromCB, null);
                                 snf.Show();
                             }
                         }
@@ -611,13 +611,13 @@ namespace xnoter
                         {
                             while (reader.Read())
                             {
-                                Main.GetFromClipboard rr;
-                                rr.getClipboardText = false;
-                                rr.reminderStart = false;
-                                rr.toStickyTitle = Encrypter.TripleDESDecrypt(reader["Title"].ToString());
-                                rr.toStickyNote = Encrypter.TripleDESDecrypt(reader["Notes"].ToString());
+                                Main.GetFromClipboard getFromCB;
+                                getFromCB.getClipboardText = false;
+                                getFromCB.reminderStart = false;
+                                getFromCB.toStickyTitle = Encrypter.TripleDESDecrypt(reader["Title"].ToString());
+                                getFromCB.toStickyNote = Encrypter.TripleDESDecrypt(reader["Notes"].ToString());
 
-                                StickyNoteForm snf = new StickyNoteForm(rr, null);
+                                StickyNoteForm snf = new StickyNoteForm(getFromCB, null);
                                 snf.Show();
                             }
                         }
@@ -640,13 +640,13 @@ namespace xnoter
                         {
                             while (reader.Read())
                             {
-                                Main.GetFromClipboard nn;
-                                nn.getClipboardText = false;
-                                nn.reminderStart = false;
-                                nn.toStickyTitle = Encrypter.TripleDESDecrypt(reader["Title"].ToString());
-                                nn.toStickyNote = Encrypter.TripleDESDecrypt(reader["Notes"].ToString());
+                                Main.GetFromClipboard getFromCB;
+                                getFromCB.getClipboardText = false;
+                                getFromCB.reminderStart = false;
+                                getFromCB.toStickyTitle = Encrypter.TripleDESDecrypt(reader["Title"].ToString());
+                                getFromCB.toStickyNote = Encrypter.TripleDESDecrypt(reader["Notes"].ToString());
 
-                                StickyNoteForm snf = new StickyNoteForm(nn, null);
+                                StickyNoteForm snf = new StickyNoteForm(getFromCB, null);
                                 snf.Show();
                             }
                         }
