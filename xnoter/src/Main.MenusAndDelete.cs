@@ -785,7 +785,7 @@ namespace xnoter
                     // whether that note is locked. With any other value it opens directly.
                     if (ConfigurationManager.AppSettings["Psw"] == "1")
                     {
-                        string TT;
+                        string bin;
                         try
                         {
                             conn = new SQLiteConnection(db);
@@ -811,10 +811,10 @@ namespace xnoter
                                 // note can open, or ask for the password, more than once.
                                 while (reader.Read())
                                 {
-                                    TT = reader["Bin"].ToString();
+                                    bin = reader["Bin"].ToString();
                                     // Only the value "1" marks the note as locked; any other
                                     // value, including an empty one, opens it without a password.
-                                    if (TT.Equals("1"))
+                                    if (bin.Equals("1"))
                                     {
                                         TypePass cs = new TypePass(this);
                                         cs.ShowDialog();

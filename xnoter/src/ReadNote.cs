@@ -937,9 +937,8 @@ namespace xnoter
             catch { }
 
             // This refreshes the main window held in mainForm.
-            var m = mainForm;
-            m.ReadData();
-            m.SetLabelHintText();
+            mainForm.ReadData();
+            mainForm.SetLabelHintText();
             labelSectionName.Text = Lang.ComboFavorites;
             pictHidden.Visible = false;
             pictFavorites.Visible = true;
@@ -961,10 +960,8 @@ namespace xnoter
                 conn.Close();
             }
             catch { }
-
-            var m = mainForm;
-            m.ReadData();
-            m.SetLabelHintText();
+            mainForm.ReadData();
+            mainForm.SetLabelHintText();
             labelSectionName.Text = Lang.ComboPersonal;
             pictHidden.Visible = false;
             pictFavorites.Visible = false;
@@ -986,10 +983,8 @@ namespace xnoter
                 conn.Close();
             }
             catch { }
-
-            var m = mainForm;
-            m.ReadData();
-            m.SetLabelHintText();
+            mainForm.ReadData();
+            mainForm.SetLabelHintText();
             labelSectionName.Text = Lang.ComboProjects;
             pictHidden.Visible = false;
             pictFavorites.Visible = false;
@@ -1011,10 +1006,8 @@ namespace xnoter
                 conn.Close();
             }
             catch { }
-
-            var m = mainForm;
-            m.ReadData();
-            m.SetLabelHintText();
+            mainForm.ReadData();
+            mainForm.SetLabelHintText();
             labelSectionName.Text = Lang.ComboWork;
             pictHidden.Visible = false;
             pictFavorites.Visible = false;

@@ -1106,9 +1106,8 @@ namespace xnoter
 
 
             // Readeharse the main table and refresh the notes list box
-            Main f2 = mainForm;
-            f2.ReadData();
-            f2.SetLabelHintText();
+            mainForm.ReadData();
+            mainForm.SetLabelHintText();
 
             labelSectionName.Text = Lang.ComboFavorites;
             pictHidden.Visible = false;
@@ -1143,9 +1142,8 @@ namespace xnoter
 
 
             // Readeharse the main table and refresh the notes list box
-            Main f2 = mainForm;
-            f2.ReadData();
-            f2.SetLabelHintText();
+            mainForm.ReadData();
+            mainForm.SetLabelHintText();
 
             labelSectionName.Text = Lang.ComboPersonal;
             pictHidden.Visible = false;
@@ -1180,9 +1178,8 @@ namespace xnoter
 
 
             // Readeharse the main table and refresh the notes list box
-            Main f2 = mainForm;
-            f2.ReadData();
-            f2.SetLabelHintText();
+            mainForm.ReadData();
+            mainForm.SetLabelHintText();
 
             labelSectionName.Text = Lang.ComboProjects;
             pictHidden.Visible = false;
@@ -1217,9 +1214,8 @@ namespace xnoter
 
 
             // Readeharse the main table and refresh the notes list box
-            Main f2 = mainForm;
-            f2.ReadData();
-            f2.SetLabelHintText();
+            mainForm.ReadData();
+            mainForm.SetLabelHintText();
 
             labelSectionName.Text = Lang.ComboWork;
             pictHidden.Visible = false;
