@@ -98,17 +98,15 @@ namespace xnoter{
         {
             
             this.error.Clear();
-            switch ((this.txtPass.Text.Length >= 4))
+            if (this.txtPass.Text.Length >= 4)
             {
-                case true:
-                    this.btnVerify.Enabled = true;
-                    this.panelNewPasswordDetails.Enabled = false;
-                    break;
-
-                case false:
-                    this.btnVerify.Enabled = false;
-                    this.panelNewPasswordDetails.Enabled = false;
-                    break;
+                this.btnVerify.Enabled = true;
+                this.panelNewPasswordDetails.Enabled = false;
+            }
+            else
+            {
+                this.btnVerify.Enabled = false;
+                this.panelNewPasswordDetails.Enabled = false;
             }
         }
 
@@ -153,15 +151,13 @@ namespace xnoter{
         private void txtNewPassword_TextChanged(object sender, EventArgs e)
         {
             
-            switch ((((this.txtNewPasswordHint.Text.Length > 0) && !(this.txtNewPassword.Text.Length < 4))))
+            if (this.txtNewPasswordHint.Text.Length > 0 && this.txtNewPassword.Text.Length >= 4)
             {
-                case true:
-                    this.btnOK.Enabled = true;
-                    return;
-
-                case false:
-                    this.btnOK.Enabled = false;
-                    return;
+                this.btnOK.Enabled = true;
+            }
+            else
+            {
+                this.btnOK.Enabled = false;
             }
         }
 
@@ -215,15 +211,13 @@ namespace xnoter{
         }
         private void txtNewPasswordHint_TextChanged(object sender, EventArgs e)
         {
-            switch ((((this.txtNewPasswordHint.Text.Length > 0) && !(this.txtNewPassword.Text.Length < 4))))
+            if (this.txtNewPasswordHint.Text.Length > 0 && this.txtNewPassword.Text.Length >= 4)
             {
-                case true:
-                    this.btnOK.Enabled = true;
-                    return;
-
-                case false:
-                    this.btnOK.Enabled = false;
-                    return;
+                this.btnOK.Enabled = true;
+            }
+            else
+            {
+                this.btnOK.Enabled = false;
             }
         }
 

@@ -68,7 +68,7 @@ namespace xnoter
         }
 
         // Return how many secret questions the user has
-        int GetQuestions()
+        int GetQuestionsCount()
         {
             // Any failure to open or read the database returns 0. The count equals the number of
             // rows in sec_questions.
@@ -219,42 +219,41 @@ namespace xnoter
                 // Screen saying if recovery choices are set up
                 else if (count == 4)
                 {
-                    // GetQuestions returns 0 when the query fails, so a database error takes the
-                    // same path as having fewer than three questions.
-                    switch (GetQuestions() == 3 ? 1 : 0)
+                    // GetQuestionsCount returns 0 when the query fails, so a database error takes
+                    // the same path as having fewer than three questions.
+                    if (GetQuestionsCount() == 3) // if there are 3 questions configured
                     {
-                        case 1: // if there are 3 questions configured
+                        panelOptions.Visible = false;
+                        panelCompleteSetup.Visible = false;
+                        txtWelcomeMessage.Visible = true;
+                        txtWelcomeMessage.ScrollBars = ScrollBars.Vertical;
+                        txtWelcomeMessage.Text = Lang.Changes;
+                        btnNext.Text = Lang.welcomeFormBTNStart;
+                        sp.SaveSettings("Recovery", "2");
+                    }
+                    else // if there are less than 3 questions
+                    {
+                        DialogResult res = MessageBox.Show(Lang.CancelRecQuestionsMessage, "Xnoter", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2);
+                        if (res.Equals(DialogResult.Yes))
+                        {
+                            // Both answers step count back to 3. After Yes the button reads
+                            // Start, so the next click closes the form, and Back from here
+                            // lands on the options screen. After No the user stays on the
+                            // details screen, and the next click returns to this check.
+                            count--;
+                            // Only a partial set of one or two questions is removed. Each
+                            // GetQuestionsCount call opens a new connection and queries again.
+                            if (GetQuestionsCount() > 0 && GetQuestionsCount() < 3)
+                                DeleteAllQuestions();
                             panelOptions.Visible = false;
                             panelCompleteSetup.Visible = false;
                             txtWelcomeMessage.Visible = true;
                             txtWelcomeMessage.ScrollBars = ScrollBars.Vertical;
                             txtWelcomeMessage.Text = Lang.Changes;
                             btnNext.Text = Lang.welcomeFormBTNStart;
-                            sp.SaveSettings("Recovery", "2");
-                            break;
-                        case 0: // if there are less than 3 questions
-                            DialogResult res = MessageBox.Show(Lang.CancelRecQuestionsMessage, "Xnoter", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2);
-                            if (res.Equals(DialogResult.Yes))
-                            {
-                                // Both answers step count back to 3. After Yes the button reads
-                                // Start, so the next click closes the form, and Back from here
-                                // lands on the options screen. After No the user stays on the
-                                // details screen, and the next click returns to this check.
-                                count--;
-                                // Only a partial set of one or two questions is removed. Each
-                                // GetQuestions call opens a new connection and queries again.
-                                if (GetQuestions() > 0 && GetQuestions() < 3)
-                                    DeleteAllQuestions();
-                                panelOptions.Visible = false;
-                                panelCompleteSetup.Visible = false;
-                                txtWelcomeMessage.Visible = true;
-                                txtWelcomeMessage.ScrollBars = ScrollBars.Vertical;
-                                txtWelcomeMessage.Text = Lang.Changes;
-                                btnNext.Text = Lang.welcomeFormBTNStart;
-                                sp.SaveSettings("Recovery", "1");
-                            }
-                            else { count--; }
-                            break;
+                            sp.SaveSettings("Recovery", "1");
+                        }
+                        else { count--; }
                     }
                 }
             }
@@ -427,7 +426,7 @@ namespace xnoter
         {
             new RecoveryQuestions().ShowDialog();
             // This result is discarded. The check below queries the database again.
-            GetQuestions();
+            GetQuestionsCount();
 
             try
             {
@@ -439,7 +438,7 @@ namespace xnoter
                 // With no ActiveScreen value, the question count does not change either.
                 if (names.Contains("ActiveScreen"))
                 {
-                    if (GetQuestions() == 3)
+                    if (GetQuestionsCount() == 3)
                     {
                         pictArrow.Visible = false;
                         sp.SaveSettings("Recovery", "2");

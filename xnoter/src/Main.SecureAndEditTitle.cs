@@ -644,19 +644,14 @@ namespace xnoter
         /// </summary>
         private void trashToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // Counts of zero or below map to 0 and any positive count maps to 1. For example, a
-            // count of 3 opens Trash, and a count of 0 opens TrashEmpty.
-            switch ((GetTrashedNotesCount() <= 0) ? 0 : 1)
+            // For example, a count of 3 opens Trash, and a count of 0 opens TrashEmpty.
+            if (GetTrashedNotesCount() <= 0)
             {
-            case 0:
                 new TrashEmpty().ShowDialog();
-                return;
-            case 1:
+            }
+            else
+            {
                 new Trash(this).ShowDialog();
-                break;
-            // The mapping above only gives 0 or 1, so this case is never reached.
-            default:
-                return;
             }
         }
     }

@@ -462,25 +462,23 @@ namespace xnoter
         /// </summary>
         void trashFromTaskBar_Click(object sender, EventArgs e)
         {
-            switch (GetTrashedNotesCount() > 0)
+            if (GetTrashedNotesCount() > 0)
             {
-                case true:
-                    Trash trash = new Trash(this);
-                    trash.ShowDialog();
-                    break;
-
-                case false:
-                    if (this.Visible == true)
-                    {
-                        TrashEmpty trashEmpty = new TrashEmpty();
-                        trashEmpty.ShowDialog();
-                    }
-                    else
-                    {
-                        TrashEmpty_2 trashEmpty = new TrashEmpty_2();
-                        trashEmpty.ShowDialog();
-                    }
-                    break;
+                Trash trash = new Trash(this);
+                trash.ShowDialog();
+            }
+            else
+            {
+                if (this.Visible == true)
+                {
+                    TrashEmpty trashEmpty = new TrashEmpty();
+                    trashEmpty.ShowDialog();
+                }
+                else
+                {
+                    TrashEmpty_2 trashEmpty = new TrashEmpty_2();
+                    trashEmpty.ShowDialog();
+                }
             }
         }
 

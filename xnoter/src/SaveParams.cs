@@ -42,24 +42,22 @@ namespace xnoter
                     ConfigurationManager.OpenExeConfiguration(Application.ExecutablePath);
                
                 // Add an Application Setting.
-                switch (config.AppSettings.Settings[key] == null)
+                if (config.AppSettings.Settings[key] == null)
                 {
-                    case true:
-
-                        config.AppSettings.Settings.Add(key, value);
-                        config.Save();
-                        ConfigurationManager.RefreshSection("appSettings");
-                        DropCachedConfiguration();
-                        break;
-                    case false:
-                        // Removing before adding replaces the value; Add on an existing key would
-                        // otherwise append to it as a comma-separated list.
-                        config.AppSettings.Settings.Remove(key);
-                        config.AppSettings.Settings.Add(key, value);
-                        config.Save();
-                        ConfigurationManager.RefreshSection("appSettings");
-                        DropCachedConfiguration();
-                        break;
+                    config.AppSettings.Settings.Add(key, value);
+                    config.Save();
+                    ConfigurationManager.RefreshSection("appSettings");
+                    DropCachedConfiguration();
+                }
+                else
+                {
+                    // Removing before adding replaces the value; Add on an existing key would
+                    // otherwise append to it as a comma-separated list.
+                    config.AppSettings.Settings.Remove(key);
+                    config.AppSettings.Settings.Add(key, value);
+                    config.Save();
+                    ConfigurationManager.RefreshSection("appSettings");
+                    DropCachedConfiguration();
                 }
             }
             catch
