@@ -86,8 +86,8 @@ namespace xnoter
             UpdateSavedList();
         }
         /// <summary>
-        /// All six lists are cleared before the new-note window opens. NewNote is shown modeless,
-        /// so the main form stays usable while it is open.
+        /// The selections of all six lists are cleared before the new-note window opens. NewNote
+        /// is shown modeless, so the main form stays usable while it is open.
         /// </summary>
         void addNoteToolStripMenuItem2_Click(object sender, EventArgs e)
         {

@@ -122,7 +122,7 @@ namespace xnoter
                                 secureNoteToolStripMenuItem.Visible = true;
                                 shareToolStripMenuItem.Visible = true;
                                 sendToStickyToolStripMenuItem.Visible = true;
-                                // This overrides the unconditional Visible = true two lines above.
+                                // This overrides the unconditional Visible = true above.
                                 // The secure-note item only shows when password protection is on.
                                 secureNoteToolStripMenuItem.Visible = ConfigurationManager.AppSettings["Psw"] == "1" ? true : false;
                             }

@@ -1257,7 +1257,7 @@ namespace xnoter
             ReadNote_2.TitleData data;
             data.ttle = title;
 
-            // Call to EditTitle.cs
+            // Call to EditTitle_2.cs
             new EditTitle_2(data, this).ShowDialog();
 
             // If newtitle isn't empty, rename note title
@@ -1308,10 +1308,10 @@ namespace xnoter
             // If is true
             if (ConfigurationManager.AppSettings["Deletion"] == "1")
             {
-                // Call to DeleteWarning.cs
+                // Call to DeleteWarningFromRN_2.cs
                 new DeleteWarningFromRN_2(this).ShowDialog();
 
-                // Send note to trash
+                // Delete the note for good
                 if (DeleteThisNote == true && ToTrash == false)
                 {
                     DeleteThisNote = false;

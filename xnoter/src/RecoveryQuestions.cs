@@ -118,7 +118,7 @@ namespace xnoter
             btnRemove.Enabled = false;
         }
 
-        // Settings and FirstRunForm read "2" as "three questions saved".
+        // Settings reads "2" as "three questions saved".
         private void SetRecoveryState()
         {
             sp.SaveSettings("Recovery", ListBoxQuestions.Items.Count == 3 ? "2" : "1");

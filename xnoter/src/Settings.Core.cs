@@ -188,8 +188,8 @@ namespace xnoter
             else if (System.Configuration.ConfigurationManager.AppSettings["ShareFormat"] == "2")
                 rbDOCX.Checked = true;
             string userSgn = System.Configuration.ConfigurationManager.AppSettings["userSgn"];
-            // An empty "userSgn" means the default e-mail signature. A missing key (null) matches
-            // neither branch, so no radio button is set.
+            // An empty "userSgn" means the default e-mail signature. A missing key (null) takes
+            // the own-signature branch, like any other text.
             if (userSgn == "")
             {
                 rbDefaultEmailSignature.Checked = true;

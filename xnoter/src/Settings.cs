@@ -346,7 +346,7 @@ namespace xnoter
         //-------text--//
         bool isKeySelected = false;
         /// <summary>
-        /// The six key combos work the same way. A letter already shown in any other combo marks an
+        /// The seven key combos work the same way. A letter already shown in any other combo marks an
         /// error on this combo and is not saved. Otherwise the index 0..25 is saved as the letters
         /// A..Z, for example index 13 saves "N".
         /// </summary>
@@ -453,8 +453,7 @@ namespace xnoter
                         sp.SaveSettings("NKey", "Z");
                         break;
                 }
-                // Only this combo's error mark is removed. A mark left on another combo stays
-                // until that combo changes.
+                // Clear removes the error marks of every combo, not only this one.
                 errorKey.Clear();
             }
         }
