@@ -290,8 +290,7 @@ namespace xnoter
                 try
                 {
 
-                    Microsoft.Win32.RegistryKey registryKey;
-                    registryKey = Microsoft.Win32.Registry.CurrentUser;
+                    Microsoft.Win32.RegistryKey registryKey = Microsoft.Win32.Registry.CurrentUser;
                     registryKey = registryKey.OpenSubKey(@"Control Panel\Desktop");
 
                     if (registryKey.GetValueNames().Contains("ActiveScreen"))

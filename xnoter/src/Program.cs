@@ -37,8 +37,7 @@ namespace xnoter
                     // any value other than "0" or "1", including a missing key.
                     try
                     {
-                        Microsoft.Win32.RegistryKey key;
-                        key = Microsoft.Win32.Registry.CurrentUser;
+                        Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser;
                         // If the subkey does not exist, OpenSubKey returns null, the next line
                         // throws and the catch exits with no form shown.
                         key = key.OpenSubKey(@"Control Panel\Desktop");
@@ -81,8 +80,7 @@ namespace xnoter
                 {
                     try
                     {
-                        Microsoft.Win32.RegistryKey key;
-                        key = Microsoft.Win32.Registry.CurrentUser;
+                        Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser;
                         key = key.OpenSubKey(@"Control Panel\Desktop");
                         bool isAuth = key.GetValueNames().Contains("AuthSource");
 
