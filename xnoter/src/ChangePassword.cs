@@ -223,19 +223,19 @@ namespace xnoter{
 
         private void ChangePassword_HelpButtonClicked(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            string applicationPath;
+            string helpFile;
             switch (this.btnOK.Text)
             {
                 case "OK":
-                    applicationPath = System.Windows.Forms.Application.StartupPath + @"\help\en-US.chm";
-                    if (System.IO.File.Exists(applicationPath))
-                        System.Windows.Forms.Help.ShowHelp(this, applicationPath, HelpNavigator.Topic, "Security.htm");
+                    helpFile = System.Windows.Forms.Application.StartupPath + @"\help\en-US.chm";
+                    if (System.IO.File.Exists(helpFile))
+                        System.Windows.Forms.Help.ShowHelp(this, helpFile, HelpNavigator.Topic, "Security.htm");
                     break;
 
                 case "Aceptar":
-                    applicationPath = Application.StartupPath + @"\help\es-ES.chm";
-                    if (System.IO.File.Exists(applicationPath))
-                        System.Windows.Forms.Help.ShowHelp(this, applicationPath, HelpNavigator.Topic, "Seguridad.htm");
+                    helpFile = Application.StartupPath + @"\help\es-ES.chm";
+                    if (System.IO.File.Exists(helpFile))
+                        System.Windows.Forms.Help.ShowHelp(this, helpFile, HelpNavigator.Topic, "Seguridad.htm");
                     break;
             }
         }

@@ -665,12 +665,12 @@ namespace xnoter
             switch (sender.ToString())
             {
                 case "User guide":
-                    string ss = Application.StartupPath + "\\help\\en-US.chm";
+                    string helpFile = Application.StartupPath + "\\help\\en-US.chm";
                     // Process.Start opens the .chm through the shell's file association. The file
                     // is checked first so a missing help file shows a message instead of throwing.
-                    if (File.Exists(ss))
+                    if (File.Exists(helpFile))
                     {
-                        System.Diagnostics.Process.Start(ss);
+                        System.Diagnostics.Process.Start(helpFile);
                     }
                     else
                     {
@@ -680,10 +680,10 @@ namespace xnoter
                     break;
 
                 case "Guía de usuario":
-                    string sss = Application.StartupPath + "\\help\\es-ES.chm";
-                    if (File.Exists(sss))
+                    string helpFile2 = Application.StartupPath + "\\help\\es-ES.chm";
+                    if (File.Exists(helpFile2))
                     {
-                        System.Diagnostics.Process.Start(sss);
+                        System.Diagnostics.Process.Start(helpFile2);
                     }
                     else
                     {
